@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace keys2xinput_gui
+{
+    /// <summary>
+    /// The Windows calls the program makes. On Windows they reach user32, gdi32 and kernel32;
+    /// elsewhere the libraries of the same names in stubs/winapi stand in for them.
+    /// </summary>
+    public static class WinAPI
+    {
+        public enum SysGeoType
+        {
+            GEO_ISO3 = 5,
+        }
+
+        public enum GeoClass
+        {
+            Nation = 16,
+        }
+
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+
+        [DllImport("kernel32.dll")]
+        public static extern int GetUserGeoID(GeoClass geoClass);
+
+        [DllImport("kernel32.dll")]
+        public static extern int GetUserDefaultLCID();
+
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
+        public static extern int GetGeoInfo(int location, SysGeoType geoType, StringBuilder lpGeoData, int cchData, int langId);
+    }
+}
