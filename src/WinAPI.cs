@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 
 namespace keys2xinput_gui
 {
@@ -10,6 +11,8 @@ namespace keys2xinput_gui
     /// </summary>
     public static class WinAPI
     {
+        public const int WM_SYSCOMMAND = 0x0112;
+
         public enum SysGeoType
         {
             GEO_ISO3 = 5,
@@ -22,6 +25,15 @@ namespace keys2xinput_gui
 
         [DllImport("user32.dll", SetLastError = true)]
         public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+
+        [DllImport("user32.dll")]
+        public static extern short GetAsyncKeyState(Keys vKey);
+
+        [DllImport("gdi32.dll")]
+        public static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
+
+        [DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(IntPtr hObject);
 
         [DllImport("kernel32.dll")]
         public static extern int GetUserGeoID(GeoClass geoClass);
