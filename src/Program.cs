@@ -14,6 +14,7 @@ namespace keys2xinput_gui
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
         }
     }
 }

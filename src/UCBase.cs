@@ -38,6 +38,27 @@ namespace keys2xinput_gui
         public virtual void UnLoad() {
         }
 
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new EndIndexControlCollection(this);
+        }
+
+        /// <summary>
+        /// SetChildIndex(child, -1) moves the child to the end of the collection, as .NET does;
+        /// Mono's collection throws on -1.
+        /// </summary>
+        private class EndIndexControlCollection : Control.ControlCollection
+        {
+            public EndIndexControlCollection(Control owner) : base(owner)
+            {
+            }
+
+            public override void SetChildIndex(Control child, int newIndex)
+            {
+                base.SetChildIndex(child, newIndex < 0 ? Count - 1 : newIndex);
+            }
+        }
+
         public virtual void SetColorMode()
         {
             // colorMode must be 0 or 1, so 1 - colorMode selects the other entry.

@@ -1,0 +1,510 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.IO;
+using System.Windows.Forms;
+using gui_controls;
+using IniParser;
+using IniParser.Model;
+
+namespace keys2xinput_gui
+{
+    /// <summary>
+    /// The main window: a borderless, rounded window with its own title bar (the active profile's
+    /// name and the title buttons), a row of nav buttons and the page that edits the profile.
+    /// Edits of a page stay pending in profile_pending until Apply writes them to core_config.
+    /// </summary>
+    public class MainForm : Form
+    {
+        public enum ColorMode { Light = 0, Dark }
+
+        // Palettes, indexed by colorMode.
+        public Color[] cm_foreground = { Color.FromArgb(38, 36, 43), Color.FromArgb(240, 240, 240) };
+        public Color[] cm_background = { Color.White, Color.FromArgb(38, 36, 43) };
+        public Color[] cm_foreground_non_selected = { Color.FromArgb(128, 126, 138), Color.FromArgb(150, 148, 160) };
+        public Color[] cm_bind_buttons_background = { Color.FromArgb(38, 36, 43), Color.FromArgb(230, 230, 235) };
+        public Color[] cm_bind_buttons_hover = { Color.FromArgb(72, 70, 82), Color.FromArgb(200, 200, 210) };
+
+        public int colorMode = (int)ColorMode.Light;
+        public K2XLanguage K2XLang;
+        public float customFontSize = 8.25f;
+
+        public ImageList image_list_lmode;
+        public ImageList image_list_dmode;
+
+        public string core_config = string.Empty;
+        public IntPtr core_hWnd = IntPtr.Zero;
+        public bool core_remap_enabled = true;
+        public bool b_first_install;
+        public bool bHasSettingsChanges;
+        public string ProfileText = string.Empty;
+
+        public RoundButton bt_profiles;
+        public TextBox tb_update_log;
+        public ProgressBar pb_download;
+
+        // Indexes into the title image lists.
+        private const int IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6;
+        private const int TITLE_HEIGHT = 30;
+        private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
+
+        private enum Page { LeftStick = 0, RightStick, Dpad, Buttons, Expert, Profiles, NUM_PAGES }
+
+        private IniData profile_main = new IniData();
+        private IniData profile_pending = new IniData();
+        private List<string> lang_supported = new List<string>();
+
+        private readonly UCBase[] pages = new UCBase[(int)Page.NUM_PAGES];
+        private UCBase current_page;
+        private Page current_page_id;
+
+        private RoundButton[] nav_buttons;
+        private RoundButton[] title_buttons;
+        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info;
+        private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_expert;
+        private Panel pn_page;
+        private Label lb_status;
+        private ToolTip title_tooltip = new ToolTip();
+        private Font TitleFont;
+        private bool bProfileHover;
+        private Point dragStart;
+
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.image_list_lmode = TitleImages(
+                Properties.Resources.icons8_settings_Lmode_32, Properties.Resources.icons8_info_Lmode_32, Properties.Resources.icons8_first_quarter_Lmode_32,
+                Properties.Resources.icons8_news_Lmode_32a, Properties.Resources.icons8_user_folder_Lmode_32, Properties.Resources.icons8_subtract_Lmode_32,
+                Properties.Resources.icons8_multiply_Lmode_32, Properties.Resources.icons8_shutdown_Lmode_32, Properties.Resources.icons8_left_Lmode_32,
+                Properties.Resources.icons8_right_Lmode_32_32);
+            this.image_list_dmode = TitleImages(
+                Properties.Resources.icons8_settings_Dmode_32, Properties.Resources.icons8_info_Dmode_32, Properties.Resources.icons8_first_quarter_Dmode_32,
+                Properties.Resources.icons8_news_Dmode_32a, Properties.Resources.icons8_user_folder_Dmode_32, Properties.Resources.icons8_subtract_Dmode_32,
+                Properties.Resources.icons8_multiply_Dmode_32, Properties.Resources.icons8_shutdown_Dmode_32, Properties.Resources.icons8_left_Dmode_32,
+                Properties.Resources.icons8_right_Dmode_32_32);
+
+            this.SuspendLayout();
+
+            // Title buttons, right to left.
+            this.bt_close = TitleButton("bt_close", IMG_CLOSE, 0);
+            this.bt_minimize = TitleButton("bt_minimize", IMG_MINIMIZE, 1);
+            this.bt_color_mode = TitleButton("bt_color_mode", IMG_COLOR_MODE, 2);
+            this.bt_info = TitleButton("bt_info", IMG_INFO, 3);
+            this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 4);
+            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_profiles };
+            this.bt_close.Click += (s, e) => this.Close();
+            this.bt_minimize.Click += (s, e) => this.WindowState = FormWindowState.Minimized;
+            this.bt_color_mode.Click += bt_color_mode_Click;
+            this.bt_info.Click += bt_info_Click;
+            this.bt_profiles.Click += (s, e) => ShowPage(Page.Profiles);
+            this.bt_profiles.MouseEnter += (s, e) => { bProfileHover = true; InvalidateTitle(); };
+            this.bt_profiles.MouseLeave -= bt_title_bar_MouseLeave;
+            this.bt_profiles.MouseLeave += bt_profile_button_MouseLeave;
+
+            // Nav buttons, one for each config page.
+            this.bt_left_stick = NavButton("bt_left_stick", Page.LeftStick);
+            this.bt_right_stick = NavButton("bt_right_stick", Page.RightStick);
+            this.bt_dpad_hat = NavButton("bt_dpad_hat", Page.Dpad);
+            this.bt_buttons = NavButton("bt_buttons", Page.Buttons);
+            this.bt_expert = NavButton("bt_expert", Page.Expert);
+            this.nav_buttons = new RoundButton[] { bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_expert };
+
+            this.pn_page = new Panel();
+            this.pn_page.Location = new Point(10, 72);
+            this.pn_page.Name = "pn_page";
+            this.pn_page.Size = new Size(640, 340);
+
+            this.lb_status = new Label();
+            this.lb_status.AutoEllipsis = true;
+            this.lb_status.Location = new Point(12, 416);
+            this.lb_status.Name = "lb_status";
+            this.lb_status.Size = new Size(500, 18);
+
+            this.pb_download = new ProgressBar();
+            this.pb_download.Location = new Point(520, 418);
+            this.pb_download.Name = "pb_download";
+            this.pb_download.Size = new Size(130, 12);
+            this.pb_download.Visible = false;
+
+            this.tb_update_log = new TextBox();
+            this.tb_update_log.Multiline = true;
+            this.tb_update_log.Name = "tb_update_log";
+            this.tb_update_log.ReadOnly = true;
+            this.tb_update_log.ScrollBars = ScrollBars.Vertical;
+            this.tb_update_log.Visible = false;
+
+            this.Controls.AddRange(title_buttons);
+            this.Controls.AddRange(nav_buttons);
+            this.Controls.Add(this.pn_page);
+            this.Controls.Add(this.lb_status);
+            this.Controls.Add(this.pb_download);
+            this.Controls.Add(this.tb_update_log);
+
+            this.AutoScaleMode = AutoScaleMode.Inherit;
+            this.ClientSize = new Size(660, 440);
+            this.DoubleBuffered = true;
+            this.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Name = "MainForm";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = K2XCommon.K2X_GUI_TITLE_NAME;
+            this.ResumeLayout(false);
+        }
+
+        private static ImageList TitleImages(params Image[] images)
+        {
+            ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(32, 32) };
+            list.Images.AddRange(images);
+            return list;
+        }
+
+        private RoundButton TitleButton(string name, int imageIndex, int slot)
+        {
+            RoundButton rb = new RoundButton();
+            rb.Name = name;
+            rb.Size = new Size(30, 30);
+            rb.Location = new Point(660 - 32 - slot * 32, -1);
+            rb.ImageIndex = imageIndex;
+            rb.TabStop = false;
+            rb.Cursor = Cursors.Hand;
+            rb.MouseEnter += bt_title_bar_MouseEnter;
+            rb.MouseLeave += bt_title_bar_MouseLeave;
+            return rb;
+        }
+
+        private RoundButton NavButton(string name, Page page)
+        {
+            RoundButton rb = new RoundButton();
+            rb.Name = name;
+            rb.Size = new Size(104, 30);
+            rb.Location = new Point(10 + (int)page * 108, 36);
+            rb.Cursor = Cursors.Hand;
+            rb.Click += (s, e) => ShowPage(page);
+            return rb;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+
+            bool bIsFirstGUITypeUpgrade = false;
+            b_first_install = K2XRegistry.Setup(ref core_config, ref bIsFirstGUITypeUpgrade);
+
+            colorMode = K2XRegistry.GetColorMode();
+            string lang = "en";
+            K2XRegistry.GetLanguage(ref lang);
+            K2XLang = K2XLangSupport.GetLanguage(lang, ref lang_supported);
+
+            ProfileText = Path.GetFileNameWithoutExtension(core_config);
+            try
+            {
+                profile_main = new FileIniDataParser().ReadFile(core_config, System.Text.Encoding.ASCII);
+            }
+            catch (Exception)
+            {
+                profile_main = new IniData();
+                lb_status.Text = K2XLang.mainformText.lb_err_find_profile;
+            }
+            profile_pending = (IniData)profile_main.Clone();
+
+            // Same outline as the dialogs.
+            IntPtr ptr = WinAPI.CreateRoundRectRgn(0, 0, this.Width, this.Height, 24, 24);
+            this.Region = Region.FromHrgn(ptr);
+            WinAPI.DeleteObject(ptr);
+
+            SetColorMode();
+            SetFontMode();
+            SetLanguageMode();
+
+            ShowPage(Page.LeftStick);
+        }
+
+        private UCBase CreatePage(Page page)
+        {
+            switch (page)
+            {
+                case Page.LeftStick:
+                    return new UCConfigStick { bIsLeftThumbStick = true };
+                case Page.RightStick:
+                    return new UCConfigStick { bIsLeftThumbStick = false };
+                case Page.Dpad:
+                    return new UCConfigDpad();
+                case Page.Buttons:
+                    return new UCConfigButtons();
+                case Page.Expert:
+                    return new UCConfigExpert();
+                default:
+                    return new UCManageProfiles();
+            }
+        }
+
+        /// <summary>
+        /// Leaves the current page, keeping its changes pending, and shows the page given.
+        /// </summary>
+        private void ShowPage(Page page)
+        {
+            if (current_page != null)
+            {
+                if (current_page.HasChanges())
+                {
+                    current_page.MergeChanges(ref profile_pending);
+                    bHasSettingsChanges = true;
+                }
+                current_page.UnLoad();
+                pn_page.Controls.Remove(current_page);
+            }
+
+            UCBase uc = pages[(int)page];
+            if (uc == null)
+            {
+                uc = pages[(int)page] = CreatePage(page);
+                uc.Location = Point.Empty;
+                uc.OnInitOnce(this);
+            }
+            current_page = uc;
+            current_page_id = page;
+            uc.OnSetProfile(ref profile_pending);
+            pn_page.Controls.Add(uc);
+
+            for (int i = 0; i < nav_buttons.Length; i++)
+            {
+                nav_buttons[i].Enabled = (i != (int)page);
+                K2XColor.SetColor_MainMenuButton(this, ref nav_buttons[i]);
+            }
+        }
+
+        /// <summary>
+        /// Apply: the page's changes join the pending ones, and all of them are written to the
+        /// active profile.
+        /// </summary>
+        public void SettingsApplyChange()
+        {
+            current_page.MergeChanges(ref profile_pending);
+            try
+            {
+                new FileIniDataParser().WriteFile(core_config, profile_pending, System.Text.Encoding.ASCII);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(this, e.Message, K2XLang.genericText.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            profile_main = (IniData)profile_pending.Clone();
+            bHasSettingsChanges = false;
+            current_page.OnSetProfile(ref profile_main);
+        }
+
+        /// <summary>
+        /// Undo: every pending change is dropped and the page shows the saved profile again.
+        /// </summary>
+        public void SettingsCancelChange()
+        {
+            profile_pending = (IniData)profile_main.Clone();
+            bHasSettingsChanges = false;
+            current_page.OnSetProfile(ref profile_main);
+        }
+
+        /// <summary>
+        /// Makes the file the active profile. When it can't be read, false is returned and the
+        /// old profile stays active.
+        /// </summary>
+        public bool LoadNewProfile(string path)
+        {
+            IniData data;
+            try
+            {
+                data = new FileIniDataParser().ReadFile(path, System.Text.Encoding.ASCII);
+            }
+            catch (Exception)
+            {
+                lb_status.Text = K2XLang.mainformText.lb_err_find_profile;
+                return false;
+            }
+
+            core_config = path;
+            K2XRegistry.SetCurrentConfigLocation(core_config);
+            ProfileText = Path.GetFileNameWithoutExtension(core_config);
+            InvalidateTitle();
+
+            profile_main = data;
+            profile_pending = (IniData)profile_main.Clone();
+            bHasSettingsChanges = false;
+            lb_status.Text = string.Empty;
+            if (current_page != null)
+                current_page.OnSetProfile(ref profile_pending);
+            return true;
+        }
+
+        public void SetColorMode()
+        {
+            this.BackColor = cm_background[colorMode];
+            pn_page.BackColor = cm_background[colorMode];
+            lb_status.ForeColor = cm_foreground[colorMode];
+            for (int i = 0; i < title_buttons.Length; i++)
+                K2XColor.SetColor_TitleMenuButton(this, ref title_buttons[i]);
+            for (int i = 0; i < nav_buttons.Length; i++)
+                K2XColor.SetColor_MainMenuButton(this, ref nav_buttons[i]);
+            Invalidate(true);
+        }
+
+        public void SetFontMode()
+        {
+            this.Font = new Font(this.Font.FontFamily, customFontSize, this.Font.Style, this.Font.Unit, 0);
+            if (TitleFont != null)
+                TitleFont.Dispose();
+            TitleFont = new Font("Century Gothic", DEFAULT_FONT_SIZE_TITLE + customFontSize - 8.25f, FontStyle.Bold, this.Font.Unit, 0);
+        }
+
+        public void SetLanguageMode()
+        {
+            RightToLeft rtl = K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
+            bt_left_stick.Text = K2XLang.mainformText.bt_left_stick;
+            bt_right_stick.Text = K2XLang.mainformText.bt_right_stick;
+            bt_dpad_hat.Text = K2XLang.mainformText.bt_dpad_hat;
+            bt_buttons.Text = K2XLang.mainformText.bt_buttons;
+            bt_expert.Text = K2XLang.mainformText.bt_expert;
+            foreach (RoundButton rb in nav_buttons)
+                rb.RightToLeft = rtl;
+            lb_status.RightToLeft = rtl;
+            title_tooltip.SetToolTip(bt_minimize, K2XLang.mainformText.tooltip_minimize);
+            title_tooltip.SetToolTip(bt_close, K2XLang.genericText.Close);
+            title_tooltip.SetToolTip(bt_info, K2XLang.genericText.Information);
+            title_tooltip.SetToolTip(bt_profiles, K2XLang.ConfigManageProfilesText.lb_title);
+            InvalidateTitle();
+        }
+
+        public void InvalidateTitle()
+        {
+            Invalidate(new Rectangle(0, 0, this.Width, TITLE_HEIGHT));
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
+            base.OnPaint(e);
+
+            if (K2XLang != null && TitleFont != null)
+            {
+                float left = title_buttons[title_buttons.Length - 1].Left;
+                RectangleF rectTitle = new RectangleF(8, 0, left - 16, TITLE_HEIGHT);
+                using (StringFormat sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
+                    FormatFlags = K2XLang.RTL ? StringFormatFlags.DirectionRightToLeft : 0 })
+                using (SolidBrush brush = new SolidBrush(bProfileHover ? cm_foreground_non_selected[colorMode] : cm_foreground[colorMode]))
+                {
+                    e.Graphics.DrawString(K2XLang.mainformText.lb_profile + " " + ProfileText, TitleFont, brush, rectTitle, sf);
+                }
+            }
+
+            // Title strip frame and window frame, as the dialogs draw theirs.
+            using (Pen pen = new Pen(cm_background[1 - colorMode], 3.75f))
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                const float R = 24f;
+                path.AddArc(0, 0, R, R, 180, 90);
+                path.AddArc(this.Width - 2 - R, 0, R, R, 270, 90);
+                path.AddArc(this.Width - 2 - R, this.Height - 2 - R, R, R, 0, 90);
+                path.AddArc(0, this.Height - 2 - R, R, R, 90, 90);
+                path.CloseFigure();
+                e.Graphics.DrawPath(pen, path);
+                e.Graphics.DrawLine(pen, 0, TITLE_HEIGHT, this.Width, TITLE_HEIGHT);
+            }
+        }
+
+        // The title bar moves the borderless window.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left && e.Y < TITLE_HEIGHT)
+                dragStart = e.Location;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button == MouseButtons.Left && dragStart != Point.Empty)
+                this.Location = new Point(this.Left + e.X - dragStart.X, this.Top + e.Y - dragStart.Y);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            dragStart = Point.Empty;
+        }
+
+        /// <summary>
+        /// A hovered title button shows the other mode's icons, which contrast with its hover
+        /// colour; leaving restores them.
+        /// </summary>
+        private void bt_title_bar_MouseEnter(object sender, EventArgs e)
+        {
+            (sender as Button).ImageList = (colorMode == (int)ColorMode.Light) ? image_list_dmode : image_list_lmode;
+        }
+
+        public void bt_title_bar_MouseLeave(object sender, EventArgs e)
+        {
+            (sender as Button).ImageList = (colorMode == (int)ColorMode.Light) ? image_list_lmode : image_list_dmode;
+        }
+
+        /// <summary>
+        /// The profiles button also marks the profile name in the title while it is hovered.
+        /// </summary>
+        public void bt_profile_button_MouseLeave(object sender, EventArgs e)
+        {
+            bt_title_bar_MouseLeave(sender, e);
+            bProfileHover = false;
+            InvalidateTitle();
+        }
+
+        private void bt_color_mode_Click(object sender, EventArgs e)
+        {
+            colorMode = 1 - colorMode;
+            K2XRegistry.SetColorMode(colorMode);
+
+            SetColorMode();
+            bt_title_bar_MouseEnter(sender, e);
+            foreach (UCBase uc in pages)
+            {
+                if (uc != null)
+                {
+                    uc.SetColorMode();
+                    uc.Invalidate(true);
+                }
+            }
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is DialogBase d)
+                {
+                    d.SetColorMode();
+                    d.Invalidate(true);
+                }
+            }
+        }
+
+        private void bt_info_Click(object sender, EventArgs e)
+        {
+            using (DialogAppliInfo dai = new DialogAppliInfo { MForm = this })
+            {
+                dai.ShowDialog(this);
+            }
+        }
+
+        public void OnNewVersionAvailable()
+        {
+        }
+
+        public void OnNewVersionDownloadError()
+        {
+        }
+
+        public void OnNewVersionDownloadSuccess()
+        {
+        }
+    }
+}
