@@ -50,7 +50,7 @@ namespace keys2xinput_gui
         private const int TITLE_HEIGHT = 30;
         private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
 
-        private enum Page { LeftStick = 0, RightStick, Dpad, Buttons, Expert, Profiles, NUM_PAGES }
+        private enum Page { LeftStick = 0, RightStick, Dpad, Buttons, Options, Expert, Profiles, NUM_PAGES }
 
         private IniData profile_main = new IniData();
         private IniData profile_pending = new IniData();
@@ -63,7 +63,7 @@ namespace keys2xinput_gui
         private RoundButton[] nav_buttons;
         private RoundButton[] title_buttons;
         private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info;
-        private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_expert;
+        private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
         private Panel pn_page;
         private Label lb_status;
         private ToolTip title_tooltip = new ToolTip();
@@ -112,8 +112,9 @@ namespace keys2xinput_gui
             this.bt_right_stick = NavButton("bt_right_stick", Page.RightStick);
             this.bt_dpad_hat = NavButton("bt_dpad_hat", Page.Dpad);
             this.bt_buttons = NavButton("bt_buttons", Page.Buttons);
+            this.bt_options = NavButton("bt_options", Page.Options);
             this.bt_expert = NavButton("bt_expert", Page.Expert);
-            this.nav_buttons = new RoundButton[] { bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_expert };
+            this.nav_buttons = new RoundButton[] { bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert };
 
             this.pn_page = new Panel();
             this.pn_page.Location = new Point(10, 72);
@@ -182,7 +183,7 @@ namespace keys2xinput_gui
         {
             RoundButton rb = new RoundButton();
             rb.Name = name;
-            rb.Size = new Size(104, 30);
+            rb.Size = new Size(100, 30);
             rb.Location = new Point(10 + (int)page * 108, 36);
             rb.Cursor = Cursors.Hand;
             rb.Click += (s, e) => ShowPage(page);
@@ -205,6 +206,7 @@ namespace keys2xinput_gui
             try
             {
                 profile_main = new FileIniDataParser().ReadFile(core_config, System.Text.Encoding.ASCII);
+                VerifyGUIType(core_config, ref profile_main, bIsFirstGUITypeUpgrade);
             }
             catch (Exception)
             {
@@ -237,6 +239,8 @@ namespace keys2xinput_gui
                     return new UCConfigDpad();
                 case Page.Buttons:
                     return new UCConfigButtons();
+                case Page.Options:
+                    return new UCConfigOptions();
                 case Page.Expert:
                     return new UCConfigExpert();
                 default:
@@ -320,6 +324,7 @@ namespace keys2xinput_gui
             try
             {
                 data = new FileIniDataParser().ReadFile(path, System.Text.Encoding.ASCII);
+                VerifyGUIType(path, ref data, false);
             }
             catch (Exception)
             {
@@ -339,6 +344,26 @@ namespace keys2xinput_gui
             if (current_page != null)
                 current_page.OnSetProfile(ref profile_pending);
             return true;
+        }
+
+        /// <summary>
+        /// A profile whose stored GUI type no longer fits its values, or any profile on the first
+        /// start after an upgrade from a very old version, gets the most restrictive type its
+        /// values fit, and is saved.
+        /// </summary>
+        private static void VerifyGUIType(string path, ref IniData profile, bool bForce)
+        {
+            if (!bForce && IniHelpers.IsIniGUITypeCorrect(ref profile))
+                return;
+            IniHelpers.SetIniGUIType__forcedChange(ref profile, IniHelpers.GetIniGUITypeMinimal(ref profile));
+            try
+            {
+                new FileIniDataParser().WriteFile(path, profile, System.Text.Encoding.ASCII);
+            }
+            catch (Exception)
+            {
+                // A profile that can't be written is still used as corrected.
+            }
         }
 
         public void SetColorMode()
@@ -368,6 +393,7 @@ namespace keys2xinput_gui
             bt_right_stick.Text = K2XLang.mainformText.bt_right_stick;
             bt_dpad_hat.Text = K2XLang.mainformText.bt_dpad_hat;
             bt_buttons.Text = K2XLang.mainformText.bt_buttons;
+            bt_options.Text = K2XLang.mainformText.bt_options;
             bt_expert.Text = K2XLang.mainformText.bt_expert;
             foreach (RoundButton rb in nav_buttons)
                 rb.RightToLeft = rtl;

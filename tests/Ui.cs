@@ -75,7 +75,10 @@ namespace keys2xinput_gui.Tests
                             continue;
                         before.Add(f);
                         seen.Add(Texts(f));
-                        answers[next++](f);
+                        // Answered after this tick, so that windows the answer opens get ticks too.
+                        Action<Form> answer = answers[next++];
+                        Form window = f;
+                        window.BeginInvoke((MethodInvoker)(() => answer(window)));
                         break;
                     }
                 };
@@ -95,9 +98,21 @@ namespace keys2xinput_gui.Tests
             };
         }
 
+        /// <summary>The key dialog, answered as if the key was pressed.</summary>
+        public static Action<Form> Bind(byte key, string name)
+        {
+            return Answer(DialogResult.OK, f =>
+            {
+                ((DialogChangeBind)f).newKey = key;
+                ((DialogChangeBind)f).newKeyString = name;
+            });
+        }
+
         private static string Texts(Control c)
         {
-            string s = c.Text;
+            // A message box draws its text itself.
+            FieldInfo message = c.GetType().GetField("msgbox_text", ANY);
+            string s = c.Text + (message != null ? "\n" + message.GetValue(c) : "");
             foreach (Control child in c.Controls)
                 s += "\n" + Texts(child);
             return s;
