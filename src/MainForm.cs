@@ -46,7 +46,7 @@ namespace keys2xinput_gui
         public ProgressBar pb_download;
 
         // Indexes into the title image lists.
-        private const int IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6;
+        private const int IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
         private const int TITLE_HEIGHT = 30;
         private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
 
@@ -62,7 +62,7 @@ namespace keys2xinput_gui
 
         private RoundButton[] nav_buttons;
         private RoundButton[] title_buttons;
-        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info;
+        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown;
         private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
         private Panel pn_page;
         private Label lb_status;
@@ -70,6 +70,9 @@ namespace keys2xinput_gui
         private Font TitleFont;
         private bool bProfileHover;
         private Point dragStart;
+        private Timer timer_status = new Timer { Interval = 1000 };
+        private bool bPendingRestart;
+        private bool bProfileError;
 
         public MainForm()
         {
@@ -96,12 +99,15 @@ namespace keys2xinput_gui
             this.bt_minimize = TitleButton("bt_minimize", IMG_MINIMIZE, 1);
             this.bt_color_mode = TitleButton("bt_color_mode", IMG_COLOR_MODE, 2);
             this.bt_info = TitleButton("bt_info", IMG_INFO, 3);
-            this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 4);
-            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_profiles };
+            this.bt_shutdown = TitleButton("bt_shutdown", IMG_SHUTDOWN, 4);
+            this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 5);
+            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles };
             this.bt_close.Click += (s, e) => this.Close();
             this.bt_minimize.Click += (s, e) => this.WindowState = FormWindowState.Minimized;
             this.bt_color_mode.Click += bt_color_mode_Click;
             this.bt_info.Click += bt_info_Click;
+            this.bt_shutdown.Click += bt_shutdown_Click;
+            this.timer_status.Tick += (s, e) => UpdateStatus();
             this.bt_profiles.Click += (s, e) => ShowPage(Page.Profiles);
             this.bt_profiles.MouseEnter += (s, e) => { bProfileHover = true; InvalidateTitle(); };
             this.bt_profiles.MouseLeave -= bt_title_bar_MouseLeave;
@@ -211,7 +217,7 @@ namespace keys2xinput_gui
             catch (Exception)
             {
                 profile_main = new IniData();
-                lb_status.Text = K2XLang.mainformText.lb_err_find_profile;
+                bProfileError = true;
             }
             profile_pending = (IniData)profile_main.Clone();
 
@@ -225,6 +231,162 @@ namespace keys2xinput_gui
             SetLanguageMode();
 
             ShowPage(Page.LeftStick);
+
+            StartCore();
+            timer_status.Start();
+        }
+
+        /// <summary>
+        /// Finds the core, or starts it from the program's folder, and hands it the profile.
+        /// </summary>
+        private void StartCore()
+        {
+            core_hWnd = K2XCoreClient.FindCore();
+            if (core_hWnd == IntPtr.Zero)
+            {
+                try
+                {
+                    string folder = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath);
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Path.Combine(folder, K2XCommon.K2X_CORE_APP_NAME)) { UseShellExecute = false });
+                    for (int i = 0; i < 50 && core_hWnd == IntPtr.Zero; i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        core_hWnd = K2XCoreClient.FindCore();
+                    }
+                }
+                catch (Exception)
+                {
+                    core_hWnd = IntPtr.Zero;
+                }
+            }
+            HandProfileToCore();
+        }
+
+        private void RestartCore()
+        {
+            if (core_hWnd != IntPtr.Zero)
+            {
+                K2XCoreClient.CloseCore(core_hWnd);
+                for (int i = 0; i < 50 && K2XCoreClient.FindCore() != IntPtr.Zero; i++)
+                    System.Threading.Thread.Sleep(100);
+            }
+            StartCore();
+        }
+
+        /// <summary>
+        /// The core reads the active profile again. A core that runs elevated can't be reached.
+        /// </summary>
+        private void HandProfileToCore()
+        {
+            if (core_hWnd != IntPtr.Zero)
+            {
+                if (!K2XCommon.SendMessageMarshaled_SetCopyProfile(core_hWnd, core_config))
+                {
+                    lb_status.Text = K2XLang.mainformText.lb_status + " " + K2XLang.mainformText.lb_err_core;
+                    return;
+                }
+                K2XCoreClient.UpdateConfig(core_hWnd);
+            }
+            UpdateStatus();
+        }
+
+        /// <summary>
+        /// Reads the core's state into the status line; a core that started since is handed the
+        /// profile.
+        /// </summary>
+        private void UpdateStatus()
+        {
+            IntPtr hWnd = K2XCoreClient.FindCore();
+            if (hWnd != core_hWnd)
+            {
+                core_hWnd = hWnd;
+                if (hWnd != IntPtr.Zero)
+                {
+                    HandProfileToCore();
+                    return;
+                }
+            }
+
+            MainformText text = K2XLang.mainformText;
+            if (bProfileError)
+            {
+                lb_status.Text = text.lb_err_find_profile;
+                return;
+            }
+            if (core_hWnd == IntPtr.Zero)
+            {
+                lb_status.Text = text.lb_status + " " + text.lb_err_core;
+                return;
+            }
+            core_remap_enabled = K2XCoreClient.GetCoreEnabled(core_hWnd);
+            if (!core_remap_enabled)
+            {
+                lb_status.Text = text.lb_status + " " + text.lb_core_disabled;
+                return;
+            }
+
+            StatusesText statuses = K2XLang.statusesText;
+            int status = K2XCoreClient.GetStatus(core_hWnd);
+            string s;
+            switch (status)
+            {
+                case K2XCommon.K2X_STATUS_OK:
+                    s = K2XCoreClient.GetPlayerNumber(core_hWnd).ToString();
+                    break;
+                case K2XCommon.K2X_STATUS_VIGEM_NOT_PLAYER_1:
+                    s = statuses.status_1;
+                    break;
+                case K2XCommon.K2X_STATUS_VIGEM_FATAL:
+                    s = statuses.status_2;
+                    break;
+                case K2XCommon.K2X_STATUS_VIGEM_CONNECT_ERROR:
+                    s = statuses.status_3;
+                    break;
+                case K2XCommon.K2X_STATUS_VIGEM_CANT_ADD_CONTROLLER:
+                case K2XCommon.K2X_STATUS_VIGEM_CANT_RETRIEVE_INDEX:
+                case K2XCommon.K2X_STATUS_VIGEM_PLAYER_OUT_OF_RANGE:
+                case K2XCommon.K2X_STATUS_VIGEM_CANT_SET_INITIAL_STATE:
+                    s = statuses.status_4_5_7_8;
+                    break;
+                case K2XCommon.K2X_STATUS_VIGEM_AFTER_API_USAGE_FAIL:
+                    s = statuses.status_6;
+                    break;
+                case K2XCommon.K2X_STATUS_CANT_HOOK_INPUT:
+                    s = statuses.status_9;
+                    break;
+                default:
+                    s = statuses.status_FFFF;
+                    break;
+            }
+            lb_status.Text = text.lb_status + " " + s;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                timer_status.Dispose();
+            base.Dispose(disposing);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == K2XCommon.WM_K2X__GUI_UPDATE_STATUS)
+            {
+                UpdateStatus();
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// Turns remapping off and on.
+        /// </summary>
+        private void bt_shutdown_Click(object sender, EventArgs e)
+        {
+            if (core_hWnd == IntPtr.Zero)
+                return;
+            K2XCoreClient.SetCoreEnabled(core_hWnd, !core_remap_enabled);
+            UpdateStatus();
         }
 
         private UCBase CreatePage(Page page)
@@ -259,6 +421,7 @@ namespace keys2xinput_gui
                 {
                     current_page.MergeChanges(ref profile_pending);
                     bHasSettingsChanges = true;
+                    bPendingRestart |= current_page.NeedRestart();
                 }
                 current_page.UnLoad();
                 pn_page.Controls.Remove(current_page);
@@ -301,7 +464,14 @@ namespace keys2xinput_gui
             }
             profile_main = (IniData)profile_pending.Clone();
             bHasSettingsChanges = false;
+            bool bRestart = bPendingRestart || current_page.NeedRestart();
+            bPendingRestart = false;
             current_page.OnSetProfile(ref profile_main);
+
+            if (bRestart)
+                RestartCore();
+            else
+                HandProfileToCore();
         }
 
         /// <summary>
@@ -311,6 +481,7 @@ namespace keys2xinput_gui
         {
             profile_pending = (IniData)profile_main.Clone();
             bHasSettingsChanges = false;
+            bPendingRestart = false;
             current_page.OnSetProfile(ref profile_main);
         }
 
@@ -328,11 +499,13 @@ namespace keys2xinput_gui
             }
             catch (Exception)
             {
-                lb_status.Text = K2XLang.mainformText.lb_err_find_profile;
+                bProfileError = true;
+                UpdateStatus();
                 return false;
             }
 
             core_config = path;
+            bProfileError = false;
             K2XRegistry.SetCurrentConfigLocation(core_config);
             ProfileText = Path.GetFileNameWithoutExtension(core_config);
             InvalidateTitle();
@@ -340,9 +513,10 @@ namespace keys2xinput_gui
             profile_main = data;
             profile_pending = (IniData)profile_main.Clone();
             bHasSettingsChanges = false;
-            lb_status.Text = string.Empty;
+            bPendingRestart = false;
             if (current_page != null)
                 current_page.OnSetProfile(ref profile_pending);
+            HandProfileToCore();
             return true;
         }
 

@@ -12,6 +12,7 @@ namespace keys2xinput_gui
     public static class WinAPI
     {
         public const int WM_SYSCOMMAND = 0x0112;
+        public const int WM_CLOSE = 0x0010;
 
         public enum SysGeoType
         {
@@ -28,6 +29,9 @@ namespace keys2xinput_gui
 
         [DllImport("user32.dll")]
         public static extern short GetAsyncKeyState(Keys vKey);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
         public delegate bool EnumWindowsProc(IntPtr hWnd, IntPtr lParam);
 

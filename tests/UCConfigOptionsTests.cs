@@ -171,6 +171,32 @@ namespace keys2xinput_gui.Tests
         }
 
         [Fact]
+        public void SelectWindow_FillsTheConfineDialogWithThePickedWindow()
+        {
+            TestEnv.Fresh();
+            using (MainForm form = Ui.Start())
+            {
+                UCConfigOptions page = Open(form);
+                string picked = null;
+                Ui.Modal(() => Ui.Click(page, "bt_confine"),
+                    f =>
+                    {
+                        F<Button>(f, "bt_select_window").PerformClick();
+                        picked = F<TextBox>(f, "tb_title").Text + "|" + F<TextBox>(f, "tb_class").Text + "|" + F<TextBox>(f, "tb_filename").Text;
+                        f.DialogResult = DialogResult.Cancel;
+                    },
+                    f =>
+                    {
+                        ListView windows = F<ListView>(f, "lv_windows");
+                        Assert.Equal(1, windows.Items.Count); // the core's
+                        windows.Items[0].Selected = true;
+                        F<Button>(f, "bt_ok").PerformClick();
+                    });
+                Assert.Equal(K2XCommon.K2X_CORE_TITLE_NAME + "|" + K2XCommon.K2X_CORE_CLASS_NAME + "|" + K2XCommon.K2X_CORE_APP_NAME, picked);
+            }
+        }
+
+        [Fact]
         public void RedirectDialog_RoundTrips_AndRefusesTheLeftSticksKeys()
         {
             TestEnv.Fresh();
