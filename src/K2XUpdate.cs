@@ -40,8 +40,9 @@ namespace keys2xinput_gui
         public MainForm MForm;
 
         // API URLs
-        private const string K2X_INSTALL_API = "https://k2x.vendor.example/uinst.php";
-        private const string K2X_UPDATE_API = "https://k2x.vendor.example/uapi2.php";
+        // Both under the UpdateServer setting (app.config), by default the vendor's server.
+        private static string K2X_INSTALL_API { get { return Properties.Settings.Default.UpdateServer + "uinst.php"; } }
+        private static string K2X_UPDATE_API { get { return Properties.Settings.Default.UpdateServer + "uapi2.php"; } }
 
         // RSA public key used to verify the signature of the downloaded update
         public const string PUBLIC_RSA_KEY = "<RSAKeyValue><Modulus>zi3KLg4F+ejrICFWY0vALXJRnh4RugmapUzvHs6AXfYn/T706thHVn3ig6/+DPLBlgOnJjaeamcNOtZdJETPUQXBCprqS2jIJ/dqUuFgHzcqR/tpdzFL+NEnPm7dio4pAZoNEjGa7WTLcuJ19jF5EySF8XuzBO2ls8ooZlWTj8FGr7S6tnS3wXMYSlJDInKrHyOoKQQwq5RiDDwBhcz3h4IL9/5bFZyRZbHHrkqp4WiYtIyP+a7hr6S50+f3B50nkRXx8c3YQiy5iD75jn7mhxJM3pOnpm8zJ/njnBAEQmUaFFDt9y+Uy2TCn8aSbqKKZwj7+Y/GCtIj9owTpz7J3RbOyO3zOMZOpx4CMxxleQVuvwX1GYYTgv6w7L4WO4nQjc7R6Kn60Gfz6BnwJmgbVO4CHAUP9Uq16TapJVF44m1azBq4PZPViWg/tUz3vjY6BYW6GxUFaTkrpEz6xElkShUJWw8xHadrM+MJXANJnxtdLXg9TPxRcxjFsF+2+ULdPyV4onoHDMogpTVUCmG3OHVrMjzemd1NjUYIsZo2KrSyOZ5OdTojnLUEdVb7P5U+uYLhJdd9BgXCYFd0yrwuZ9+pYSRNfKlC3ldtMTd17wtb7UK8n9pWmya6gN5WaSdwiRiacktsLBSTgurTYiyFcQ2tmWr+cQp4PQyopx7cf5E=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";

@@ -44,6 +44,7 @@ namespace keys2xinput_gui
         public RoundButton bt_profiles;
         public TextBox tb_update_log;
         public ProgressBar pb_download;
+        public K2XUpdate k2x_update;
 
         // Indexes into the title image lists.
         private const int IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
@@ -66,6 +67,9 @@ namespace keys2xinput_gui
         private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
         private Panel pn_page;
         private Label lb_status;
+        private Label lb_update;
+        private RoundButton bt_install;
+        private LinkLabel lb_visit;
         private ToolTip title_tooltip = new ToolTip();
         private Font TitleFont;
         private bool bProfileHover;
@@ -131,12 +135,35 @@ namespace keys2xinput_gui
             this.lb_status.AutoEllipsis = true;
             this.lb_status.Location = new Point(12, 416);
             this.lb_status.Name = "lb_status";
-            this.lb_status.Size = new Size(500, 18);
+            this.lb_status.Size = new Size(300, 18);
+
+            // The update line: what the update check found, and the install button.
+            this.lb_update = new Label();
+            this.lb_update.AutoEllipsis = true;
+            this.lb_update.Location = new Point(316, 416);
+            this.lb_update.Name = "lb_update";
+            this.lb_update.Size = new Size(206, 18);
+            this.lb_update.TextAlign = ContentAlignment.TopRight;
+
+            this.bt_install = new RoundButton();
+            this.bt_install.Cursor = Cursors.Hand;
+            this.bt_install.Location = new Point(528, 412);
+            this.bt_install.Name = "bt_install";
+            this.bt_install.Size = new Size(120, 24);
+            this.bt_install.Visible = false;
+            this.bt_install.Click += bt_install_Click;
+
+            this.lb_visit = new LinkLabel();
+            this.lb_visit.Location = new Point(528, 416);
+            this.lb_visit.Name = "lb_visit";
+            this.lb_visit.Size = new Size(120, 18);
+            this.lb_visit.Visible = false;
+            this.lb_visit.LinkClicked += (s, e) => K2XCommon.LaunchWebsite("https://www.devstudio.example/keys2xinput/?utm_source=application&utm_medium=update");
 
             this.pb_download = new ProgressBar();
-            this.pb_download.Location = new Point(520, 418);
+            this.pb_download.Location = new Point(528, 418);
             this.pb_download.Name = "pb_download";
-            this.pb_download.Size = new Size(130, 12);
+            this.pb_download.Size = new Size(120, 12);
             this.pb_download.Visible = false;
 
             this.tb_update_log = new TextBox();
@@ -150,6 +177,9 @@ namespace keys2xinput_gui
             this.Controls.AddRange(nav_buttons);
             this.Controls.Add(this.pn_page);
             this.Controls.Add(this.lb_status);
+            this.Controls.Add(this.lb_update);
+            this.Controls.Add(this.bt_install);
+            this.Controls.Add(this.lb_visit);
             this.Controls.Add(this.pb_download);
             this.Controls.Add(this.tb_update_log);
 
@@ -234,6 +264,13 @@ namespace keys2xinput_gui
 
             StartCore();
             timer_status.Start();
+
+            k2x_update = new K2XUpdate { MForm = this };
+            bool bAutoUpdate = true;
+            K2XRegistry.GetUpdateVars(ref k2x_update.registry_UUID, ref bAutoUpdate, ref k2x_update.registry_lastUpdateCheck,
+                ref k2x_update.registry_updateInterval, ref k2x_update.registry_uinst_version);
+            if (bAutoUpdate)
+                k2x_update.StartUpdateCheck();
         }
 
         /// <summary>
@@ -545,6 +582,9 @@ namespace keys2xinput_gui
             this.BackColor = cm_background[colorMode];
             pn_page.BackColor = cm_background[colorMode];
             lb_status.ForeColor = cm_foreground[colorMode];
+            lb_update.ForeColor = cm_foreground[colorMode];
+            lb_visit.LinkColor = Color.Coral;
+            K2XColor.SetColor_NavButton(this, ref bt_install);
             for (int i = 0; i < title_buttons.Length; i++)
                 K2XColor.SetColor_TitleMenuButton(this, ref title_buttons[i]);
             for (int i = 0; i < nav_buttons.Length; i++)
@@ -572,6 +612,10 @@ namespace keys2xinput_gui
             foreach (RoundButton rb in nav_buttons)
                 rb.RightToLeft = rtl;
             lb_status.RightToLeft = rtl;
+            lb_update.RightToLeft = rtl;
+            bt_install.Text = K2XLang.updateText.bt_install;
+            bt_install.RightToLeft = rtl;
+            lb_visit.Text = K2XLang.updateText.lb_visit;
             title_tooltip.SetToolTip(bt_minimize, K2XLang.mainformText.tooltip_minimize);
             title_tooltip.SetToolTip(bt_close, K2XLang.genericText.Close);
             title_tooltip.SetToolTip(bt_info, K2XLang.genericText.Information);
@@ -697,14 +741,46 @@ namespace keys2xinput_gui
 
         public void OnNewVersionAvailable()
         {
+            lb_update.Text = K2XLang.updateText.lb_available;
+            lb_visit.Visible = false;
+            bt_install.Visible = true;
+        }
+
+        private void bt_install_Click(object sender, EventArgs e)
+        {
+            bt_install.Visible = false;
+            lb_update.Text = K2XLang.updateText.lb_downloading;
+            pb_download.Value = 0;
+            pb_download.Visible = true;
+            k2x_update.DownloadUpdateFile();
         }
 
         public void OnNewVersionDownloadError()
         {
+            pb_download.Visible = false;
+            lb_update.Text = K2XLang.updateText.lb_dl_error;
+            lb_visit.Visible = true;
         }
 
+        /// <summary>
+        /// Only a download whose signature holds is installed; the program then closes for the
+        /// installer.
+        /// </summary>
         public void OnNewVersionDownloadSuccess()
         {
+            pb_download.Visible = false;
+            lb_update.Text = K2XLang.updateText.lb_dl_success;
+            if (!k2x_update.SignatureCheck())
+            {
+                lb_update.Text = K2XLang.updateText.lb_err_signature;
+                return;
+            }
+            if (!k2x_update.InstallUpdate())
+            {
+                lb_update.Text = K2XLang.updateText.lb_err_install;
+                return;
+            }
+            Close();
         }
     }
 }

@@ -60,6 +60,8 @@ namespace keys2xinput_gui.Tests
             if (core != IntPtr.Zero)
                 K2XCoreClient.CloseCore(core);
             Environment.SetEnvironmentVariable("K2X_WINAPI_DIR", Path.Combine(dir, "winapi"));
+            // No test reaches the vendor's server; the update tests start the stand-in server.
+            K2XRegistry.SetAutoUpdate(false);
             foreach (string key in KEYS)
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
             return dir;

@@ -188,7 +188,7 @@ namespace keys2xinput_gui.Tests
                     f =>
                     {
                         ListView windows = F<ListView>(f, "lv_windows");
-                        Assert.Equal(1, windows.Items.Count); // the core's
+                        Assert.Single(windows.Items); // the core's
                         windows.Items[0].Selected = true;
                         F<Button>(f, "bt_ok").PerformClick();
                     });

@@ -49,6 +49,20 @@ namespace keys2xinput_gui.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 15000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
         public static UCBase Page(MainForm form)
         {
             return Field<UCBase>(form, "current_page");

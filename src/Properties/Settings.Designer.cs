@@ -12,5 +12,17 @@ namespace keys2xinput_gui.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        /// The common base of the update and news API addresses.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://k2x.vendor.example/")]
+        public string UpdateServer {
+            get {
+                return ((string)(this["UpdateServer"]));
+            }
+        }
     }
 }
