@@ -47,7 +47,7 @@ namespace keys2xinput_gui
         public K2XUpdate k2x_update;
 
         // Indexes into the title image lists.
-        private const int IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
+        private const int IMG_SETTINGS = 0, IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
         private const int TITLE_HEIGHT = 30;
         private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
 
@@ -63,7 +63,7 @@ namespace keys2xinput_gui
 
         private RoundButton[] nav_buttons;
         private RoundButton[] title_buttons;
-        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown;
+        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_settings;
         private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
         private Panel pn_page;
         private Label lb_status;
@@ -105,12 +105,14 @@ namespace keys2xinput_gui
             this.bt_info = TitleButton("bt_info", IMG_INFO, 3);
             this.bt_shutdown = TitleButton("bt_shutdown", IMG_SHUTDOWN, 4);
             this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 5);
-            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles };
+            this.bt_settings = TitleButton("bt_settings", IMG_SETTINGS, 6);
+            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles, bt_settings };
             this.bt_close.Click += (s, e) => this.Close();
             this.bt_minimize.Click += (s, e) => this.WindowState = FormWindowState.Minimized;
             this.bt_color_mode.Click += bt_color_mode_Click;
             this.bt_info.Click += bt_info_Click;
             this.bt_shutdown.Click += bt_shutdown_Click;
+            this.bt_settings.Click += bt_settings_Click;
             this.timer_status.Tick += (s, e) => UpdateStatus();
             this.bt_profiles.Click += (s, e) => ShowPage(Page.Profiles);
             this.bt_profiles.MouseEnter += (s, e) => { bProfileHover = true; InvalidateTitle(); };
@@ -620,6 +622,7 @@ namespace keys2xinput_gui
             title_tooltip.SetToolTip(bt_close, K2XLang.genericText.Close);
             title_tooltip.SetToolTip(bt_info, K2XLang.genericText.Information);
             title_tooltip.SetToolTip(bt_profiles, K2XLang.ConfigManageProfilesText.lb_title);
+            title_tooltip.SetToolTip(bt_settings, K2XLang.DialogSettingsText.lb_title);
             InvalidateTitle();
         }
 
@@ -729,6 +732,35 @@ namespace keys2xinput_gui
                     d.Invalidate(true);
                 }
             }
+        }
+
+        private void bt_settings_Click(object sender, EventArgs e)
+        {
+            using (DialogSettings ds = new DialogSettings { MForm = this })
+            {
+                ds.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Stores the language and re-labels the window, every page and every open dialog.
+        /// </summary>
+        public void SetLanguage(string ISO_639_1)
+        {
+            K2XRegistry.SetLanguage(ISO_639_1);
+            K2XLang = K2XLangSupport.GetLanguage(ISO_639_1, ref lang_supported);
+            SetLanguageMode();
+            foreach (UCBase uc in pages)
+            {
+                if (uc != null)
+                    uc.SetLanguageMode();
+            }
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is DialogBase d)
+                    d.SetLanguageMode();
+            }
+            UpdateStatus();
         }
 
         private void bt_info_Click(object sender, EventArgs e)
