@@ -692,6 +692,26 @@ namespace keys2xinput_gui
         }
 
         /// <summary>
+        /// Checks a news item's html against its signature, as SignatureCheck checks a download:
+        /// SHA-512 and RSA PKCS#1 v1.5 under PUBLIC_RSA_KEY. Any error counts as a failed check.
+        /// </summary>
+        public static bool CheckSignature(string html, string signature)
+        {
+            try
+            {
+                using (RSA rsa = new RSACryptoServiceProvider())
+                {
+                    rsa.FromXmlString(PUBLIC_RSA_KEY);
+                    return rsa.VerifyData(System.Text.Encoding.UTF8.GetBytes(html), Convert.FromBase64String(signature), HashAlgorithmName.SHA512, RSASignaturePadding.Pkcs1);
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Starts the downloaded file directly with UseShellExecute false. This works only for an
         /// executable image, whatever the .tmp extension. Returns once the process has launched and
         /// does not wait for it.

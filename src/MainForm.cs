@@ -45,9 +45,14 @@ namespace keys2xinput_gui
         public TextBox tb_update_log;
         public ProgressBar pb_download;
         public K2XUpdate k2x_update;
+        public news_items.NewsItems news;
+        private news_items.NewsWindow news_window;
+
+        /// <summary>The program's number on the news server.</summary>
+        private const int K2X_NEWS_PRODUCT_ID = 1;
 
         // Indexes into the title image lists.
-        private const int IMG_SETTINGS = 0, IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
+        private const int IMG_SETTINGS = 0, IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_NEWS = 3, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
         private const int TITLE_HEIGHT = 30;
         private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
 
@@ -63,7 +68,7 @@ namespace keys2xinput_gui
 
         private RoundButton[] nav_buttons;
         private RoundButton[] title_buttons;
-        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_settings;
+        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_settings, bt_news;
         private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
         private Panel pn_page;
         private Label lb_status;
@@ -106,13 +111,15 @@ namespace keys2xinput_gui
             this.bt_shutdown = TitleButton("bt_shutdown", IMG_SHUTDOWN, 4);
             this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 5);
             this.bt_settings = TitleButton("bt_settings", IMG_SETTINGS, 6);
-            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles, bt_settings };
+            this.bt_news = TitleButton("bt_news", IMG_NEWS, 7);
+            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles, bt_settings, bt_news };
             this.bt_close.Click += (s, e) => this.Close();
             this.bt_minimize.Click += (s, e) => this.WindowState = FormWindowState.Minimized;
             this.bt_color_mode.Click += bt_color_mode_Click;
             this.bt_info.Click += bt_info_Click;
             this.bt_shutdown.Click += bt_shutdown_Click;
             this.bt_settings.Click += bt_settings_Click;
+            this.bt_news.Click += (s, e) => OpenNews();
             this.timer_status.Tick += (s, e) => UpdateStatus();
             this.bt_profiles.Click += (s, e) => ShowPage(Page.Profiles);
             this.bt_profiles.MouseEnter += (s, e) => { bProfileHover = true; InvalidateTitle(); };
@@ -273,6 +280,50 @@ namespace keys2xinput_gui
                 ref k2x_update.registry_updateInterval, ref k2x_update.registry_uinst_version);
             if (bAutoUpdate)
                 k2x_update.StartUpdateCheck();
+
+            news = new news_items.NewsItems();
+            news.MForm = this;
+            news.cbDebugLog = s => tb_update_log.AppendText(s);
+            news.cbOnNewsUpdated = OnNewsUpdated;
+            news.cbCloseNews = () => news_window?.Close();
+            news.cbGetColorMode = () => colorMode;
+            news.cbGetLanguage = () => K2XLang.ISO_639_1;
+            news.cbGetUUID = (ref string uuid) => uuid = k2x_update.registry_UUID;
+            news.cbGetSaveFolder = K2XFolder.GetDefaultIniFolder;
+            news.cbGetServerDNS = () => Properties.Settings.Default.UpdateServer;
+            news.cbGetProductID = () => K2X_NEWS_PRODUCT_ID;
+            news.cbGetProductName = () => K2XCommon.K2X_GUI_TITLE_NAME;
+            news.cbGetMachineGeoInformation = () => K2XCommon.GetMachineGeoInformation(WinAPI.SysGeoType.GEO_ISO3);
+            news.cbGetNewsEnabled = K2XRegistry.GetNewsAutoUpdate;
+            news.cbGetLastNewsCheck = K2XRegistry.GetNewsLastUpdateCheck;
+            news.cbSetLastNewsCheck = K2XRegistry.SetNewsLastUpdateCheck;
+            news.cbGetUpdateNewsInterval = K2XRegistry.GetNewsUpdateInterval;
+            news.cbSetUpdateNewsInterval = K2XRegistry.SetNewsUpdateInterval;
+            news.cbOpenBrowser = K2XCommon.LaunchWebsite;
+            news.cbCheckSignature = K2XUpdate.CheckSignature;
+            news.LoadNews();
+        }
+
+        /// <summary>
+        /// The news button shows the unread count; an unread forced item opens the news window.
+        /// </summary>
+        private void OnNewsUpdated(int unread, bool unreadForced)
+        {
+            bt_news.Text = (unread > 0) ? unread.ToString() : string.Empty;
+            if (unreadForced)
+                OpenNews();
+        }
+
+        private void OpenNews()
+        {
+            if (news_window != null)
+            {
+                news_window.Activate();
+                return;
+            }
+            news_window = new news_items.NewsWindow(news);
+            news_window.FormClosed += (s, e) => news_window = null;
+            news_window.Show(this);
         }
 
         /// <summary>
@@ -732,6 +783,7 @@ namespace keys2xinput_gui
                     d.Invalidate(true);
                 }
             }
+            news_window?.SetColorMode();
         }
 
         private void bt_settings_Click(object sender, EventArgs e)
@@ -760,6 +812,7 @@ namespace keys2xinput_gui
                 if (f is DialogBase d)
                     d.SetLanguageMode();
             }
+            news_window?.SetLanguageMode();
             UpdateStatus();
         }
 

@@ -60,10 +60,12 @@ namespace keys2xinput_gui.Tests
             if (core != IntPtr.Zero)
                 K2XCoreClient.CloseCore(core);
             Environment.SetEnvironmentVariable("K2X_WINAPI_DIR", Path.Combine(dir, "winapi"));
-            // No test reaches the vendor's server; the update tests start the stand-in server.
-            K2XRegistry.SetAutoUpdate(false);
+            // Settings as on a first run, but no test reaches the vendor's server: the update and
+            // news tests start the stand-in server.
             foreach (string key in KEYS)
                 Registry.CurrentUser.DeleteSubKeyTree(key, false);
+            K2XRegistry.SetAutoUpdate(false);
+            K2XRegistry.SetNewsAutoUpdate(false);
             return dir;
         }
     }

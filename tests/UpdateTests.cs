@@ -18,7 +18,7 @@ namespace keys2xinput_gui.Tests
             private readonly List<string> lines = new List<string>();
             public readonly string Folder;
 
-            public Server(string version, string signature = null, string url = null)
+            public Server(string version, string signature = null, string url = null, string news = "[]")
             {
                 Folder = Path.Combine(Path.GetTempPath(), "k2x-server-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Path.Combine(Folder, "files"));
@@ -26,7 +26,7 @@ namespace keys2xinput_gui.Tests
                 signature = signature ?? Convert.ToBase64String(new byte[513]);
                 File.WriteAllText(Path.Combine(Folder, "data.json"),
                     "{\"update\": {\"version\": \"" + version + "\", \"interval\": 48, \"signature\": \"" + signature + "\", \"download\": \"files/update.bin\"}, " +
-                    "\"news\": []}");
+                    "\"news_frequency\": 24, \"news\": " + news + "}");
 
                 process = new Process { StartInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update_server", "server.py") + "\" --port 0 --data \"" + Path.Combine(Folder, "data.json") + "\"")
                 {

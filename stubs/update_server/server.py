@@ -6,8 +6,12 @@ Listens on 127.0.0.1 and answers the requests the program's K2XUpdate sends:
   POST uapi2.php   the latest version: version, interval, signature and download address,
                    taken from the data file (update.json beside this script, or --data)
   GET  files/NAME  the download, served from the files/ folder beside the data file
+  POST unews.php   the news feed: command 1000 gets the check frequency and the IDs of the
+                   data file's news items, 1001 the items whose IDs the link lists, and 1005
+                   (viewed) and 1006 (link clicked) are accepted
 Each request is logged on stdout with its JSON body. The stand-in can't sign with the vendor's
-key, so a download from it fails the program's signature check, as it must.
+key, so a download from it fails the program's signature check, and so do its news items, as they
+must.
 
     python3 server.py [--port N] [--data FILE]
 The first line printed is "listening on http://127.0.0.1:PORT/".
@@ -53,8 +57,25 @@ class Handler(BaseHTTPRequestHandler):
             host = self.headers.get("Host", "127.0.0.1:%d" % self.server.server_address[1])
             reply = dict(data, download="http://%s/%s" % (host, data["download"]))
             self.answer(200, json.dumps(reply))
+        elif name == "unews.php":
+            self.news(json.loads(body))
         else:
             self.answer(404, "{}")
+
+    def news(self, request):
+        data = load_data()
+        items = data.get("news", [])
+        command = request.get("c")
+        if command == 1000:
+            self.answer(200, json.dumps({"frequency": data.get("news_frequency", 24),
+                                         "newsIDs": [item["newsID"] for item in items]}))
+        elif command == 1001:
+            wanted = {int(i) for i in str(request.get("link", "")).split(",") if i.strip()}
+            self.answer(200, json.dumps({"news": [item for item in items if item["newsID"] in wanted]}))
+        elif command in (1005, 1006):
+            self.answer(200, "{}")
+        else:
+            self.answer(400, "{}")
 
     def do_GET(self):
         self.log()
