@@ -83,9 +83,17 @@ namespace keys2xinput_gui
         private bool bPendingRestart;
         private bool bProfileError;
 
+        /// <summary>A profile file given on the command line, imported and activated at start.</summary>
+        private readonly string import_profile;
+
         public MainForm()
         {
             InitializeComponent();
+        }
+
+        public MainForm(string import_profile) : this()
+        {
+            this.import_profile = import_profile;
         }
 
         private void InitializeComponent()
@@ -302,6 +310,28 @@ namespace keys2xinput_gui
             news.cbOpenBrowser = K2XCommon.LaunchWebsite;
             news.cbCheckSignature = K2XUpdate.CheckSignature;
             news.LoadNews();
+
+            // A later start with a profile file hands it to this window (Program).
+            System.Text.StringBuilder class_name = new System.Text.StringBuilder(256);
+            WinAPI.GetClassName(this.Handle, class_name, class_name.Capacity);
+            K2XRegistry.SetGuiClassName(class_name.ToString());
+
+            // Once the window is up.
+            if (import_profile != null)
+                BeginInvoke((MethodInvoker)(() => ImportProfile(import_profile)));
+        }
+
+        /// <summary>
+        /// Imports the profile file and makes it the active profile, through the profile page.
+        /// </summary>
+        private void ImportProfile(string path)
+        {
+            ShowPage(Page.Profiles);
+            UCManageProfiles profiles = (UCManageProfiles)current_page;
+            // The page lists the profiles once it has loaded.
+            profiles.CreateControl();
+            if (profiles.SetupImportProfile(path))
+                profiles.SetupActivateSelected();
         }
 
         /// <summary>
@@ -463,6 +493,15 @@ namespace keys2xinput_gui
             if (m.Msg == K2XCommon.WM_K2X__GUI_UPDATE_STATUS)
             {
                 UpdateStatus();
+                return;
+            }
+            if (m.Msg == WinAPI.WM_COPYDATA && m.WParam == (IntPtr)K2XCommon.WM_COPYDATA__WPARAM__K2X_FILE)
+            {
+                ImportProfile(K2XCommon.SendMessageMarshaled_GetCopyProfile(m.LParam));
+                if (WindowState == FormWindowState.Minimized)
+                    WindowState = FormWindowState.Normal;
+                Activate();
+                m.Result = (IntPtr)1;
                 return;
             }
             base.WndProc(ref m);

@@ -13,6 +13,7 @@ namespace keys2xinput_gui
     {
         public const int WM_SYSCOMMAND = 0x0112;
         public const int WM_CLOSE = 0x0010;
+        public const int WM_COPYDATA = 0x004A;
 
         public enum SysGeoType
         {
