@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -77,9 +76,7 @@ namespace keys2xinput_gui
             ts_news_updates.Checked = K2XRegistry.GetNewsAutoUpdate();
             ShowHotKey();
 
-            List<string> codes = new List<string>();
-            K2XLangSupport.GetLanguage(MForm.K2XLang.ISO_639_1, ref codes);
-            cb_language.Items.AddRange(codes.Distinct().ToArray());
+            cb_language.Items.AddRange(MForm.lang_supported.Distinct().ToArray());
             cb_language.SelectedItem = MForm.K2XLang.ISO_639_1;
 
             ts_admin.CheckedChanged += ts_admin_CheckedChanged;

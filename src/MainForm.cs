@@ -60,11 +60,11 @@ namespace keys2xinput_gui
 
         private IniData profile_main = new IniData();
         private IniData profile_pending = new IniData();
-        private List<string> lang_supported = new List<string>();
+        /// <summary>The codes of the languages, as K2XLangSupport.GetLanguage lists them.</summary>
+        public List<string> lang_supported = new List<string>();
 
         private readonly UCBase[] pages = new UCBase[(int)Page.NUM_PAGES];
         private UCBase current_page;
-        private Page current_page_id;
 
         private RoundButton[] nav_buttons;
         private RoundButton[] title_buttons;
@@ -564,7 +564,6 @@ namespace keys2xinput_gui
                 uc.OnInitOnce(this);
             }
             current_page = uc;
-            current_page_id = page;
             uc.OnSetProfile(ref profile_pending);
             pn_page.Controls.Add(uc);
 

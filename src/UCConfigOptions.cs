@@ -63,16 +63,7 @@ namespace keys2xinput_gui
             bt_confine.Location = new Point(bt_cm_key.Left, 118);
             gb_confine_to_window.Controls.Add(bt_confine);
 
-            cb_gui_type.SelectedIndexChanged += cb_gui_type_SelectedIndexChanged;
-            cb_type.SelectedIndexChanged += cb_type_SelectedIndexChanged;
-            cb_process.SelectedIndexChanged += OnRestartChange;
-            cb_thread.SelectedIndexChanged += OnRestartChange;
-            ts_keyboard.CheckedChanged += OnRestartChange;
-            ts_mouse.CheckedChanged += OnRestartChange;
-            ts_block_keys.CheckedChanged += ts_block_keys_CheckedChanged;
-            ts_auto_toggle_gamepad.CheckedChanged += OnChange;
-            ts_auto_confine_mouse.CheckedChanged += OnChange;
-            ts_bus_fix.CheckedChanged += OnChange;
+            Attach();
             bt_cm_key.Click += bt_cm_key_Click;
             bt_cm_unbind.Click += bt_cm_unbind_Click;
             bt_confine.Click += bt_confine_Click;
