@@ -28,9 +28,10 @@ namespace keys2xinput_gui.Tests
                     "{\"update\": {\"version\": \"" + version + "\", \"interval\": 48, \"signature\": \"" + signature + "\", \"download\": \"files/update.bin\"}, " +
                     "\"news_frequency\": 24, \"news\": " + news + "}");
 
-                process = new Process { StartInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update_server", "server.py") + "\" --port 0 --data \"" + Path.Combine(Folder, "data.json") + "\"")
+                process = new Process { StartInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update_server", "server.py") + "\" --port 0 --until-stdin-closes --data \"" + Path.Combine(Folder, "data.json") + "\"")
                 {
                     UseShellExecute = false,
+                    RedirectStandardInput = true,
                     RedirectStandardOutput = true,
                 } };
                 process.OutputDataReceived += (s, e) => { lock (lines) if (e.Data != null) lines.Add(e.Data); };
@@ -50,8 +51,8 @@ namespace keys2xinput_gui.Tests
 
             public void Dispose()
             {
-                if (!process.HasExited)
-                    process.Kill();
+                process.StandardInput.Close();
+                process.WaitForExit(5000);
                 process.Dispose();
             }
         }

@@ -13,13 +13,14 @@ Each request is logged on stdout with its JSON body. The stand-in can't sign wit
 key, so a download from it fails the program's signature check, and so do its news items, as they
 must.
 
-    python3 server.py [--port N] [--data FILE]
+    python3 server.py [--port N] [--data FILE] [--until-stdin-closes]
 The first line printed is "listening on http://127.0.0.1:PORT/".
 """
 import argparse
 import json
 import os
 import sys
+import threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 ARGS = None
@@ -94,9 +95,12 @@ def main():
     parser = argparse.ArgumentParser(description=__doc__, formatter_class=argparse.RawDescriptionHelpFormatter)
     parser.add_argument("--port", type=int, default=8471)
     parser.add_argument("--data", default=os.path.join(os.path.dirname(os.path.abspath(__file__)), "update.json"))
+    parser.add_argument("--until-stdin-closes", action="store_true", help="end when standard input closes (for a caller that pipes it)")
     ARGS = parser.parse_args()
     server = ThreadingHTTPServer(("127.0.0.1", ARGS.port), Handler)
     print("listening on http://127.0.0.1:%d/" % server.server_address[1], flush=True)
+    if ARGS.until_stdin_closes:
+        threading.Thread(target=lambda: (sys.stdin.read(), server.shutdown()), daemon=True).start()
     try:
         server.serve_forever()
     except KeyboardInterrupt:
