@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 // Integer registry variables are always stored as Little Endian
@@ -7,7 +8,9 @@ namespace keys2xinput_gui
 {
     /// <summary>
     /// Static helpers over HKCU\SOFTWARE\Keys2XInput. Each call opens the key with CreateSubKey, so
-    /// the key is created on first use, and closes it before returning.
+    /// the key is created on first use, and closes it before returning. The calls take turns (the
+    /// update and news checks call from worker threads): Mono's registry drops a key that another
+    /// thread closes meanwhile.
     /// </summary>
     public class K2XRegistry
     {
@@ -15,6 +18,7 @@ namespace keys2xinput_gui
         /// On a null key, classname keeps the caller's value. If the value is absent, it becomes
         /// the empty string.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void GetGuiClassName(ref string classname)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -24,6 +28,7 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetGuiClassName(string classname)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -37,6 +42,7 @@ namespace keys2xinput_gui
         /// Falls back to "en" when no Language value has been stored yet. On a null key, lang is
         /// left unchanged.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void GetLanguage(ref string lang)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -46,6 +52,7 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetLanguage(string lang)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -60,6 +67,7 @@ namespace keys2xinput_gui
         /// exists is replaced by the default ini file but still returns false. If the key cannot be
         /// opened, it returns true with both ref arguments untouched.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static bool Setup(ref string currentConfig, ref bool bIsFirstGUITypeUpgrade)
         {
             bool config_file_missing = true;
@@ -146,6 +154,7 @@ namespace keys2xinput_gui
         }
 
         // Version update routine
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void GetUpdateVars(ref string id, ref bool bAutoUpdate, ref long lastUpdateCheck, ref long updateInterval, ref string uinst_version)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -180,6 +189,8 @@ namespace keys2xinput_gui
             rk.Close();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetAutoUpdate(bool bAutoUpdate)
         {
             // Despite the variable name, this writes to the Keys2XInput key, not the publisher
@@ -192,6 +203,8 @@ namespace keys2xinput_gui
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetLastUpdateCheck(long lastUpdateCheck)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -202,6 +215,8 @@ namespace keys2xinput_gui
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetUpdateInterval(long updateInterval)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -211,6 +226,7 @@ namespace keys2xinput_gui
                 rk_publisher.Close();
             }
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetUpdateUinstVersion(string uinst_version)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -221,6 +237,8 @@ namespace keys2xinput_gui
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetRunAsAdminValue(bool bAdmin)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -230,6 +248,8 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static bool GetRunAsAdminValue()
         {
@@ -243,6 +263,8 @@ namespace keys2xinput_gui
 
             return value != 0;
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static void GetHotKeyValues(ref int hotkeyMod, ref int hotkey)
         {
@@ -273,6 +295,8 @@ namespace keys2xinput_gui
             rk.Close();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetHotKeyValues(int hotkeyMod, int hotkey)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -283,6 +307,8 @@ namespace keys2xinput_gui
                 rk_publisher.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static bool GetHotKeySound()
         {
@@ -297,6 +323,8 @@ namespace keys2xinput_gui
             return value != 0;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetHotKeySound(bool bHotKeySound)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -307,6 +335,8 @@ namespace keys2xinput_gui
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetCurrentConfigLocation(string currentConfig)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -316,6 +346,8 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static int GetColorMode()
         {
@@ -330,6 +362,8 @@ namespace keys2xinput_gui
             return (value & 0x00000001);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetColorMode(int colorMode)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -339,6 +373,8 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static bool GetNewsAutoUpdate()
         {
@@ -353,6 +389,8 @@ namespace keys2xinput_gui
             return value;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetNewsAutoUpdate(bool bAutoUpdate)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -362,6 +400,8 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static long GetNewsLastUpdateCheck()
         {
@@ -375,6 +415,8 @@ namespace keys2xinput_gui
             return value;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
+
         public static void SetNewsLastUpdateCheck(long lastUpdateCheck)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -384,6 +426,8 @@ namespace keys2xinput_gui
                 rk.Close();
             }
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static long GetNewsUpdateInterval()
         {
@@ -396,6 +440,8 @@ namespace keys2xinput_gui
             }
             return value;
         }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
 
         public static void SetNewsUpdateInterval(long updateInterval)
         {

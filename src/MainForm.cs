@@ -282,6 +282,10 @@ namespace keys2xinput_gui
             StartCore();
             timer_status.Start();
 
+            // Mono answers InvokeRequired false for a control without a handle, whatever the
+            // thread: the hidden log and progress bar get theirs before the update check's workers.
+            IntPtr handle = tb_update_log.Handle;
+            handle = pb_download.Handle;
             k2x_update = new K2XUpdate { MForm = this };
             bool bAutoUpdate = true;
             K2XRegistry.GetUpdateVars(ref k2x_update.registry_UUID, ref bAutoUpdate, ref k2x_update.registry_lastUpdateCheck,

@@ -295,7 +295,7 @@ namespace keys2xinput_gui
 
         private void context_profile_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            context_profile.Hide(); // Seems weird not to do this
+            context_profile.Close(); // Hide() raises no Closing under Mono; Close() does, as Hide() does on .NET
 
             // Import also needs a selection here, since the check runs before the item is tested.
             if (lbox_profiles.SelectedIndex == -1)

@@ -191,6 +191,42 @@ namespace keys2xinput_gui.Tests
             }
         }
 
+        /// <summary>
+        /// Rename and Copy from the menu opened on the selected row, then a click on another row's
+        /// icon: the list takes it, as it takes every click once the menu is gone.
+        /// </summary>
+        [Fact]
+        public void MenuActions_LeaveTheListAnswering()
+        {
+            TestEnv.Fresh();
+            using (MainForm form = Ui.Start())
+            {
+                File.Copy(Ini("k2x"), Ini("other"));
+                UCManageProfiles page = Open(form);
+                ProfileListBox box = List(page);
+                ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(page, "context_profile");
+                foreach (string item in new[] { "toolStripMenuItem_Rename", "toolStripMenuItem_Copy" })
+                {
+                    Rectangle selected = box.GetItemRectangle(box.SelectedIndex);
+                    Cursor.Position = box.PointToScreen(new Point(60, selected.Y + 13));
+                    menu.Show(box, new Point(60, selected.Y + 13));
+                    Application.DoEvents();
+                    Rectangle bounds = Ui.Field<ToolStripMenuItem>(page, item).Bounds;
+                    foreach (string mouse in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                        Ui.Call(menu, mouse, new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 10, bounds.Y + bounds.Height / 2, 0));
+                    Application.DoEvents();
+                    Assert.True(Rename(page, item == "toolStripMenuItem_Rename" ? "mine" : "mine 2"));
+                }
+                Assert.Equal(new[] { "mine", "mine 2" }, Items(page).Where(n => n.StartsWith("mine")).OrderBy(n => n));
+
+                int row = Items(page).IndexOf("other");
+                Point icon = new Point(8, row * 26 + 13);
+                Assert.Same(box, page.GetChildAtPoint(page.PointToClient(box.PointToScreen(icon)), GetChildAtPointSkip.Invisible));
+                Ui.Call(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, icon.X, icon.Y, 0));
+                Assert.Equal(Ini("other"), form.core_config);
+            }
+        }
+
         [Fact]
         public void Orders_ByDateAndByName()
         {

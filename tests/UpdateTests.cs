@@ -123,6 +123,37 @@ namespace keys2xinput_gui.Tests
             }
         }
 
+        /// <summary>
+        /// While the check fails on its worker threads, the window goes on with its settings and
+        /// its pages, and stays open. Started a few times, since the threads meet at random.
+        /// </summary>
+        [Theory]
+        [InlineData("http://k2x.invalid/")]
+        [InlineData(null)]
+        public void FailedCheckAtStart_TheWindowStaysOpen(string url)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                TestEnv.Fresh();
+                // No such host, or the port of a stand-in server that has ended.
+                using (Server server = new Server("2.0.0", url: url))
+                {
+                }
+                K2XRegistry.SetNewsAutoUpdate(true);
+                using (MainForm form = StartChecking())
+                {
+                    // The window's own settings are read and written all the while.
+                    DateTime end = DateTime.Now.AddSeconds(15);
+                    while (Interval() != 24 && DateTime.Now < end)
+                        Ui.Click(form, "bt_color_mode");
+                    Assert.Equal(24, Interval());
+                    Ui.Click(form, "bt_options");
+                    Assert.IsType<UCConfigOptions>(Ui.Page(form));
+                    Assert.False(form.IsDisposed);
+                }
+            }
+        }
+
         [Theory]
         [InlineData("two", null, null, "[x] Version Error: two.")]
         [InlineData("99.0.0", "c2hvcnQ=", null, "[x] Signature Error: c2hvcnQ=.")]
