@@ -84,7 +84,7 @@ namespace keys2xinput_gui
             ts_updates.CheckedChanged += (s, ev) => K2XRegistry.SetAutoUpdate(ts_updates.Checked);
             ts_news_updates.CheckedChanged += (s, ev) => K2XRegistry.SetNewsAutoUpdate(ts_news_updates.Checked);
             bt_hotkey.Click += bt_hotkey_Click;
-            bt_check.Click += (s, ev) => MForm.k2x_update.forced_UpdateCheck();
+            bt_check.Click += (s, ev) => MForm.CheckForUpdateNow();
             cb_language.SelectedIndexChanged += (s, ev) => MForm.SetLanguage((string)cb_language.SelectedItem);
         }
 

@@ -73,6 +73,7 @@ namespace keys2xinput_gui
         private Panel pn_page;
         private Label lb_status;
         private Label lb_update;
+        private Func<UpdateText, string> update_line;
         private RoundButton bt_install;
         private LinkLabel lb_visit;
         private ToolTip title_tooltip = new ToolTip();
@@ -400,7 +401,7 @@ namespace keys2xinput_gui
         /// <summary>
         /// The core reads the active profile again. A core that runs elevated can't be reached.
         /// </summary>
-        private void HandProfileToCore()
+        public void HandProfileToCore()
         {
             if (core_hWnd != IntPtr.Zero)
             {
@@ -442,8 +443,8 @@ namespace keys2xinput_gui
                 lb_status.Text = text.lb_status + " " + text.lb_err_core;
                 return;
             }
-            core_remap_enabled = K2XCoreClient.GetCoreEnabled(core_hWnd);
-            if (!core_remap_enabled)
+            // The core's state, with a bind dialog's pause; core_remap_enabled is the user's choice.
+            if (!K2XCoreClient.GetCoreEnabled(core_hWnd))
             {
                 lb_status.Text = text.lb_status + " " + text.lb_core_disabled;
                 return;
@@ -518,7 +519,8 @@ namespace keys2xinput_gui
         {
             if (core_hWnd == IntPtr.Zero)
                 return;
-            K2XCoreClient.SetCoreEnabled(core_hWnd, !core_remap_enabled);
+            core_remap_enabled = !core_remap_enabled;
+            K2XCoreClient.SetCoreEnabled(core_hWnd, core_remap_enabled);
             UpdateStatus();
         }
 
@@ -631,7 +633,6 @@ namespace keys2xinput_gui
             }
             catch (Exception)
             {
-                bProfileError = true;
                 UpdateStatus();
                 return false;
             }
@@ -711,6 +712,7 @@ namespace keys2xinput_gui
             bt_install.Text = K2XLang.updateText.bt_install;
             bt_install.RightToLeft = rtl;
             lb_visit.Text = K2XLang.updateText.lb_visit;
+            ShowUpdateLine(update_line);
             title_tooltip.SetToolTip(bt_minimize, K2XLang.mainformText.tooltip_minimize);
             title_tooltip.SetToolTip(bt_close, K2XLang.genericText.Close);
             title_tooltip.SetToolTip(bt_info, K2XLang.genericText.Information);
@@ -866,9 +868,30 @@ namespace keys2xinput_gui
             }
         }
 
+        /// <summary>
+        /// Shows the update text given, and again in each language the window switches to; null
+        /// empties the line.
+        /// </summary>
+        private void ShowUpdateLine(Func<UpdateText, string> text)
+        {
+            update_line = text;
+            lb_update.Text = (text != null) ? text(K2XLang.updateText) : string.Empty;
+        }
+
+        /// <summary>
+        /// Check now: the update line and Install show only what this check finds.
+        /// </summary>
+        public void CheckForUpdateNow()
+        {
+            ShowUpdateLine(null);
+            bt_install.Visible = false;
+            lb_visit.Visible = false;
+            k2x_update.forced_UpdateCheck();
+        }
+
         public void OnNewVersionAvailable()
         {
-            lb_update.Text = K2XLang.updateText.lb_available;
+            ShowUpdateLine(t => t.lb_available);
             lb_visit.Visible = false;
             bt_install.Visible = true;
         }
@@ -876,7 +899,7 @@ namespace keys2xinput_gui
         private void bt_install_Click(object sender, EventArgs e)
         {
             bt_install.Visible = false;
-            lb_update.Text = K2XLang.updateText.lb_downloading;
+            ShowUpdateLine(t => t.lb_downloading);
             pb_download.Value = 0;
             pb_download.Visible = true;
             k2x_update.DownloadUpdateFile();
@@ -885,7 +908,7 @@ namespace keys2xinput_gui
         public void OnNewVersionDownloadError()
         {
             pb_download.Visible = false;
-            lb_update.Text = K2XLang.updateText.lb_dl_error;
+            ShowUpdateLine(t => t.lb_dl_error);
             lb_visit.Visible = true;
         }
 
@@ -896,15 +919,15 @@ namespace keys2xinput_gui
         public void OnNewVersionDownloadSuccess()
         {
             pb_download.Visible = false;
-            lb_update.Text = K2XLang.updateText.lb_dl_success;
+            ShowUpdateLine(t => t.lb_dl_success);
             if (!k2x_update.SignatureCheck())
             {
-                lb_update.Text = K2XLang.updateText.lb_err_signature;
+                ShowUpdateLine(t => t.lb_err_signature);
                 return;
             }
             if (!k2x_update.InstallUpdate())
             {
-                lb_update.Text = K2XLang.updateText.lb_err_install;
+                ShowUpdateLine(t => t.lb_err_install);
                 return;
             }
             Close();

@@ -63,6 +63,7 @@ namespace keys2xinput_gui
         {
             // colorMode must be 0 or 1, so 1 - colorMode selects the other entry.
             bt_undo.ForeColor = this.ForeColor = MForm.cm_foreground[1 - MForm.colorMode];
+            K2XColor.SetColor_NavButton(MForm, ref bt_undo);
         }
 
         public virtual void SetFontMode()

@@ -288,6 +288,8 @@ namespace keys2xinput_gui
         {
             GUI_TYPE gui_type = (GUI_TYPE)cb_gui_type.SelectedIndex;
 
+            // The page's other edits are kept, whatever the answer.
+            ApplyFieldsToIni();
             // Warn only where the new type rewrites values of the profile.
             IniData check = (IniData)local_profile.Clone();
             IniHelpers.SetUInt32Ini(ref check, "settings", "gui_type", (uint)gui_type, false);
@@ -298,7 +300,6 @@ namespace keys2xinput_gui
                 return;
             }
 
-            ApplyFieldsToIni();
             IniHelpers.SetIniGUIType__forcedChange(ref local_profile, gui_type);
             ReSetUIFields();
             OnRestartChange(sender, e);

@@ -818,6 +818,7 @@ namespace keys2xinput_gui
                     ts_enable_modifier.CheckedChanged -= ts_enable_modifier_CheckedChanged;
                     ts_enable_modifier.Checked = false;
                     ts_enable_modifier.CheckedChanged += ts_enable_modifier_CheckedChanged;
+                    rd_default.Checked = true;      // As turning the switch off does
                     return;
                 }
                 else

@@ -530,6 +530,7 @@ namespace keys2xinput_gui
                 MForm.ProfileText = tb_profile.Text;
                 MForm.InvalidateTitle(); // Redraw new name
                 K2XRegistry.SetCurrentConfigLocation(MForm.core_config);
+                MForm.HandProfileToCore();
                 lbox_profiles.activated_profile = tb_profile.Text;
             }
             // Update View

@@ -146,9 +146,17 @@ namespace keys2xinput_gui.Tests
 
                 bool enabledWhileReading = true;
                 Ui.Click(form, "bt_options");
-                Ui.Modal(() => Ui.Click(Ui.Page(form), "bt_cm_key"), Ui.Answer(DialogResult.Cancel, f => enabledWhileReading = K2XCoreClient.GetCoreEnabled(form.core_hWnd)));
+                Ui.Modal(() => Ui.Click(Ui.Page(form), "bt_cm_key"), Ui.Answer(DialogResult.Cancel, f =>
+                {
+                    enabledWhileReading = K2XCoreClient.GetCoreEnabled(form.core_hWnd);
+                    Refresh(form);
+                }));
                 Assert.False(enabledWhileReading);
                 Assert.True(K2XCoreClient.GetCoreEnabled(form.core_hWnd));
+
+                // The pause that the status line saw is not the user's choice.
+                Ui.Click(form, "bt_shutdown");
+                Assert.False(K2XCoreClient.GetCoreEnabled(form.core_hWnd));
             }
         }
     }

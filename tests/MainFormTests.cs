@@ -119,23 +119,5 @@ namespace keys2xinput_gui.Tests
                 Assert.False(form.bHasSettingsChanges);
             }
         }
-
-        [Fact]
-        public void LoadNewProfile_KeepsTheOldProfileWhenTheFileCantBeRead()
-        {
-            TestEnv.Fresh();
-            using (MainForm form = Ui.Start())
-            {
-                string broken = Path.Combine(K2XFolder.GetDefaultIniFolder(), "broken.ini");
-                File.WriteAllText(broken, "[left_thumb_stick\nright = = 3\n");
-                string before = form.core_config;
-
-                Assert.False(form.LoadNewProfile(broken));
-
-                Assert.Equal(before, form.core_config);
-                Assert.Equal("k2x", form.ProfileText);
-                Assert.Equal(form.K2XLang.mainformText.lb_err_find_profile, Ui.Field<Label>(form, "lb_status").Text);
-            }
-        }
     }
 }

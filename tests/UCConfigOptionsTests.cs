@@ -71,6 +71,14 @@ namespace keys2xinput_gui.Tests
                 Assert.Equal(0, type.SelectedIndex);
                 Assert.False(page.HasChanges());
 
+                // No undoes the type change only.
+                F<CheckBox>(page, "ts_keyboard").Checked = true;
+                F<CheckBox>(page, "ts_auto_toggle_gamepad").Checked = true;
+                Ui.Modal(() => type.SelectedIndex = 1, Ui.Answer(DialogResult.No));
+                Assert.Equal(0, type.SelectedIndex);
+                Assert.True(F<CheckBox>(page, "ts_keyboard").Checked);
+                Assert.True(F<CheckBox>(page, "ts_auto_toggle_gamepad").Checked);
+
                 warned = Ui.Modal(() => type.SelectedIndex = 1, Ui.Answer(DialogResult.Yes));
                 Assert.Single(warned);
                 Apply(page);

@@ -106,6 +106,7 @@ namespace keys2xinput_gui.Tests
                 Assert.Equal(Ini("mine"), form.core_config);
                 Assert.Equal("mine", form.ProfileText);
                 Assert.Equal("mine", List(page).activated_profile);
+                Assert.Equal(K2XCommon.K2X_STATUS_OK, K2XCoreClient.GetStatus(form.core_hWnd));
             }
         }
 
@@ -181,6 +182,7 @@ namespace keys2xinput_gui.Tests
             using (MainForm form = Ui.Start())
             {
                 File.Copy(Ini("k2x"), Ini("other"));
+                File.WriteAllText(Ini("broken"), "[settings\n");
                 UCManageProfiles page = Open(form);
                 ProfileListBox box = List(page);
                 int row = Items(page).IndexOf("other");
@@ -188,6 +190,16 @@ namespace keys2xinput_gui.Tests
 
                 Assert.Equal(Ini("other"), form.core_config);
                 Assert.Equal("other", box.activated_profile);
+
+                // A profile that can't be read leaves the active one, and the status line, as they were.
+                string status = Ui.Field<Label>(form, "lb_status").Text;
+                row = Items(page).IndexOf("broken");
+                Ui.Call(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 8, row * 26 + 13, 0));
+                Assert.Equal(Ini("other"), form.core_config);
+                Assert.Equal("other", form.ProfileText);
+                Assert.Equal("other", box.activated_profile);
+                Ui.Call(form, "UpdateStatus");
+                Assert.Equal(status, Ui.Field<Label>(form, "lb_status").Text);
             }
         }
 

@@ -109,6 +109,23 @@ namespace keys2xinput_gui.Tests
         }
 
         [Fact]
+        public void ALaterFailedCheck_TakesInstallAway()
+        {
+            TestEnv.Fresh();
+            using (Server server = new Server("99.0.0"))
+            using (MainForm form = StartChecking())
+            {
+                Button install = Ui.Field<Button>(form, "bt_install");
+                Assert.True(Ui.WaitFor(() => install.Visible));
+                Properties.Settings.Default["UpdateServer"] = "http://k2x.invalid/";
+                Ui.Modal(() => Ui.Click(form, "bt_settings"), Ui.Answer(DialogResult.Cancel, f => Ui.Click(f, "bt_check")));
+                Assert.True(Ui.WaitFor(() => Interval() == 24));
+                Assert.False(install.Visible);
+                Assert.Equal("", Ui.Field<Label>(form, "lb_update").Text);
+            }
+        }
+
+        [Fact]
         public void CheckInsideTheInterval_SendsNothing()
         {
             TestEnv.Fresh();
