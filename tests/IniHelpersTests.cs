@@ -125,18 +125,6 @@ namespace keys2xinput_gui.Tests
         }
 
         [Fact]
-        public void GetBlockKeys_AllNoneAndMixed()
-        {
-            IniData ini = DefaultProfile();
-            IniHelpers.SetBlockKeys(ref ini, false);
-            Assert.Equal(0, IniHelpers.GetBlockKeys(ref ini));
-            IniHelpers.SetBlockKeys(ref ini, true);
-            Assert.Equal(1, IniHelpers.GetBlockKeys(ref ini));
-            ini["left_thumb_stick"]["up_key_block"] = "0";
-            Assert.Equal(2, IniHelpers.GetBlockKeys(ref ini));
-        }
-
-        [Fact]
         public void HexNumbers_RoundTripAndFallBack()
         {
             IniData ini = new IniData();

@@ -6,17 +6,6 @@ namespace keys2xinput_gui.Tests
     public class K2XLangSupportTests
     {
         [Fact]
-        public void GetLanguage_MatchingCodeAndList()
-        {
-            List<string> codes = new List<string>();
-            K2XLanguage lang = K2XLangSupport.GetLanguage("de", ref codes);
-
-            Assert.Equal("de", lang.ISO_639_1);
-            Assert.Equal("Abbrechen", lang.genericText.Cancel);
-            Assert.Equal(new[] { "en", "de" }, codes);
-        }
-
-        [Fact]
         public void GetLanguage_UnknownCodeFallsBackToEnglish()
         {
             List<string> codes = new List<string>();

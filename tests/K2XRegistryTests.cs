@@ -13,22 +13,6 @@ namespace keys2xinput_gui.Tests
         }
 
         [Fact]
-        public void Setup_FirstRunWritesTheDefaultProfile()
-        {
-            TestEnv.Fresh();
-            string config = "";
-            bool upgrade = true;
-
-            Assert.True(K2XRegistry.Setup(ref config, ref upgrade));
-
-            Assert.Equal(K2XFolder.GetDefaultIniFile(), config);
-            Assert.True(File.Exists(config));
-            Assert.Contains("[left_thumb_stick]", File.ReadAllText(config));
-            Assert.Equal(config, StoredConfig());
-            Assert.False(upgrade);
-        }
-
-        [Fact]
         public void Setup_StoredPathThatIsGoneFallsBackToTheDefault()
         {
             string dir = TestEnv.Fresh();

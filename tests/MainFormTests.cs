@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using IniParser;
@@ -117,6 +118,37 @@ namespace keys2xinput_gui.Tests
                 Ui.Click(Ui.Page(form), "bt_apply");
                 Assert.Equal("85.000", Saved(form)["left_thumb_stick"]["right"]);
                 Assert.False(form.bHasSettingsChanges);
+            }
+        }
+
+        [Fact]
+        public void ColorModeButton_RecoloursTheWindowThePageAndTheNewsWindow_TheNextStartKeepsIt()
+        {
+            TestEnv.Fresh();
+            using (MainForm form = Ui.Start())
+            {
+                Ui.Click(form, "bt_news");
+                Ui.Click(form, "bt_color_mode");
+                Assert.Equal(form.cm_background[1], form.BackColor);
+                Assert.Equal(form.cm_background[1], Ui.Page(form).BackColor);
+                Assert.Equal(form.cm_background[1], Ui.Field<Form>(form, "news_window").BackColor);
+            }
+            using (MainForm form = Ui.Start())
+            {
+                Assert.Equal((int)MainForm.ColorMode.Dark, form.colorMode);
+                Assert.Equal(form.cm_background[1], Ui.Page(form).BackColor);
+            }
+        }
+
+        [Fact]
+        public void InfoButton_ShowsTheProgramsVersion()
+        {
+            TestEnv.Fresh();
+            using (MainForm form = Ui.Start())
+            {
+                Version v = typeof(MainForm).Assembly.GetName().Version;
+                string text = Ui.Modal(() => Ui.Click(form, "bt_info"), Ui.Answer(DialogResult.Cancel))[0];
+                Assert.Contains("Keys2XInput v" + v.Major + "." + v.Minor + "." + v.Build, text);
             }
         }
     }

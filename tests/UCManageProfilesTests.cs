@@ -186,6 +186,9 @@ namespace keys2xinput_gui.Tests
                 UCManageProfiles page = Open(form);
                 ProfileListBox box = List(page);
                 int row = Items(page).IndexOf("other");
+                // A plain click on the name only selects the row.
+                Ui.Call(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, row * 26 + 13, 0));
+                Assert.Equal(Ini("k2x"), form.core_config);
                 Ui.Call(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 8, row * 26 + 13, 0));
 
                 Assert.Equal(Ini("other"), form.core_config);

@@ -141,7 +141,8 @@ int main(void)
 			continue;
 		struct k2x_request req;
 		char *data = NULL;
-		if (read_all(fd, &req, sizeof(req)) == 0 && req.len < (1u << 20)) {
+		int got = (read_all(fd, &req, sizeof(req)) == 0);
+		if (got && req.len < (1u << 20)) {
 			data = calloc(1, req.len + 2);
 			if (data && (req.len == 0 || read_all(fd, data, req.len) == 0)) {
 				int64_t result = handle(&req, data);
@@ -151,7 +152,7 @@ int main(void)
 		}
 		free(data);
 		close(fd);
-		if (req.msg == WM_CLOSE)
+		if (got && req.msg == WM_CLOSE)
 			break;
 	}
 	unregister();
