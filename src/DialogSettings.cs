@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using gui_controls;
 
 namespace keys2xinput_gui
 {
@@ -10,60 +9,54 @@ namespace keys2xinput_gui
     /// The program's own settings, each stored in the registry as soon as it changes: start as
     /// administrator, the hotkey and its sound, the update and news checks, and the language.
     /// </summary>
-    public class DialogSettings : DialogBase
+    public partial class DialogSettings : DialogBase
     {
         private ToolTip info_tooltip = new ToolTip();
-        private Label lb_admin, lb_sound, lb_hotkey, lb_updates, lb_news_updates, lb_language;
-        private ToggleSwitch ts_admin, ts_sound, ts_updates, ts_news_updates;
-        private RoundButton bt_hotkey, bt_check;
-        private FlatCombo cb_language;
 
         public DialogSettings()
         {
             InitializeComponent();
-            this.Disposed += (s, e) => info_tooltip.Dispose();
+
+            ts_admin.checkedKnobColor = Color.Coral;
+            ts_sound.checkedKnobColor = Color.Coral;
+            ts_updates.checkedKnobColor = Color.Coral;
+            ts_news_updates.checkedKnobColor = Color.Coral;
+
+            // The tooltip is created by this dialog rather than the designer container, so it is
+            // disposed here.
+            this.Disposed += new EventHandler(DialogSettings_Disposed);
+
+            info_tooltip.InitialDelay = 200;
+            info_tooltip.ReshowDelay = 200;
+            info_tooltip.IsBalloon = true;
         }
 
-        private void InitializeComponent()
+        private void DialogSettings_Disposed(object sender, EventArgs e)
         {
-            this.pn_container.SuspendLayout();
-            this.SuspendLayout();
-
-            lb_admin = Row("lb_admin", 12, ts_admin = new ToggleSwitch { Name = "ts_admin", Size = new Size(52, 21) });
-            lb_sound = Row("lb_sound", 42, ts_sound = new ToggleSwitch { Name = "ts_sound", Size = new Size(52, 21) });
-            lb_hotkey = Row("lb_hotkey", 72, bt_hotkey = new RoundButton { Name = "bt_hotkey", Size = new Size(150, 24), Cursor = Cursors.Hand });
-            lb_updates = Row("lb_updates", 104, ts_updates = new ToggleSwitch { Name = "ts_updates", Size = new Size(52, 21) });
-            bt_check = new RoundButton { Name = "bt_check", Location = new Point(250, 102), Size = new Size(110, 24), Cursor = Cursors.Hand };
-            this.pn_container.Controls.Add(bt_check);
-            lb_news_updates = Row("lb_news_updates", 134, ts_news_updates = new ToggleSwitch { Name = "ts_news_updates", Size = new Size(52, 21) });
-            lb_language = Row("lb_language", 164, cb_language = new FlatCombo { Name = "cb_language", Size = new Size(80, 21), DropDownStyle = ComboBoxStyle.DropDownList, FlatStyle = FlatStyle.Flat });
-
-            foreach (ToggleSwitch ts in new[] { ts_admin, ts_sound, ts_updates, ts_news_updates })
-            {
-                ts.Cursor = Cursors.Hand;
-                ts.checkedKnobColor = Color.Coral;
-            }
-
-            this.ClientSize = new Size(380, 232);
-            this.pn_container.Size = new Size(380, 202);
-            this.Name = "DialogSettings";
-            this.Text = "Settings";
-            this.pn_container.ResumeLayout(false);
-            this.ResumeLayout(false);
-        }
-
-        private Label Row(string name, int y, Control control)
-        {
-            Label lb = new Label { Name = name, Location = new Point(16, y + 3), Size = new Size(170, 18), AutoEllipsis = true };
-            control.Location = new Point(190, y);
-            this.pn_container.Controls.Add(lb);
-            this.pn_container.Controls.Add(control);
-            return lb;
+            info_tooltip.Dispose();
         }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            DialogSettings_Load2();
+        }
+
+        private void DialogSettings_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// The stored settings are shown with the handlers detached, so showing them stores nothing.
+        /// </summary>
+        private void DialogSettings_Load2()
+        {
+            ts_admin.CheckedChanged -= ts_admin_CheckedChanged;
+            ts_sound.CheckedChanged -= ts_sound_CheckedChanged;
+            ts_updates.CheckedChanged -= ts_updates_CheckedChanged;
+            ts_news_updates.CheckedChanged -= ts_news_updates_CheckedChanged;
+            cb_language.SelectedIndexChanged -= cb_language_SelectedIndexChanged;
 
             ts_admin.Checked = K2XRegistry.GetRunAsAdminValue();
             ts_sound.Checked = K2XRegistry.GetHotKeySound();
@@ -80,19 +73,21 @@ namespace keys2xinput_gui
             cb_language.SelectedItem = MForm.K2XLang.ISO_639_1;
 
             ts_admin.CheckedChanged += ts_admin_CheckedChanged;
-            ts_sound.CheckedChanged += (s, ev) => K2XRegistry.SetHotKeySound(ts_sound.Checked);
-            ts_updates.CheckedChanged += (s, ev) => K2XRegistry.SetAutoUpdate(ts_updates.Checked);
-            ts_news_updates.CheckedChanged += (s, ev) => K2XRegistry.SetNewsAutoUpdate(ts_news_updates.Checked);
-            bt_hotkey.Click += bt_hotkey_Click;
-            bt_check.Click += (s, ev) => MForm.CheckForUpdateNow();
-            cb_language.SelectedIndexChanged += (s, ev) => MForm.SetLanguage((string)cb_language.SelectedItem);
+            ts_sound.CheckedChanged += ts_sound_CheckedChanged;
+            ts_updates.CheckedChanged += ts_updates_CheckedChanged;
+            ts_news_updates.CheckedChanged += ts_news_updates_CheckedChanged;
+            cb_language.SelectedIndexChanged += cb_language_SelectedIndexChanged;
         }
 
         public override void SetColorMode()
         {
             base.SetColorMode();
-            foreach (Label lb in new[] { lb_admin, lb_sound, lb_hotkey, lb_updates, lb_news_updates, lb_language })
-                lb.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_admin.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_sound.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_hotkey.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_updates.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_news_updates.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_language.ForeColor = MForm.cm_foreground[MForm.colorMode];
             K2XColor.SetColor_BindButton(MForm, ref bt_hotkey);
             K2XColor.SetColor_NavButton(MForm, ref bt_check);
             K2XColor.SetColor_ComboBox(MForm, ref cb_language);
@@ -111,8 +106,19 @@ namespace keys2xinput_gui
             lb_news_updates.Text = t.lb_news_updates;
             lb_language.Text = t.lb_language;
             bt_check.Text = t.bt_check;
-            foreach (Control c in pn_container.Controls)
-                c.RightToLeft = rtl;
+            lb_admin.RightToLeft = rtl;
+            ts_admin.RightToLeft = rtl;
+            lb_sound.RightToLeft = rtl;
+            ts_sound.RightToLeft = rtl;
+            lb_hotkey.RightToLeft = rtl;
+            bt_hotkey.RightToLeft = rtl;
+            lb_updates.RightToLeft = rtl;
+            ts_updates.RightToLeft = rtl;
+            bt_check.RightToLeft = rtl;
+            lb_news_updates.RightToLeft = rtl;
+            ts_news_updates.RightToLeft = rtl;
+            lb_language.RightToLeft = rtl;
+            cb_language.RightToLeft = rtl;
             info_tooltip.SetToolTip(lb_admin, t.tooltip_start_as_admin);
             info_tooltip.SetToolTip(lb_hotkey, t.tooltip_hotkey);
             info_tooltip.SetToolTip(bt_hotkey, t.tooltip_hotkey);
@@ -133,10 +139,36 @@ namespace keys2xinput_gui
                 MessageBox.Show(this, MForm.K2XLang.DialogSettingsText.msg_admin_drop, MForm.K2XLang.genericText.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        private void ts_sound_CheckedChanged(object sender, EventArgs e)
+        {
+            K2XRegistry.SetHotKeySound(ts_sound.Checked);
+        }
+
+        private void ts_updates_CheckedChanged(object sender, EventArgs e)
+        {
+            K2XRegistry.SetAutoUpdate(ts_updates.Checked);
+        }
+
+        private void ts_news_updates_CheckedChanged(object sender, EventArgs e)
+        {
+            K2XRegistry.SetNewsAutoUpdate(ts_news_updates.Checked);
+        }
+
+        private void bt_check_Click(object sender, EventArgs e)
+        {
+            MForm.CheckForUpdateNow();
+        }
+
+        private void cb_language_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            MForm.SetLanguage((string)cb_language.SelectedItem);
+        }
+
         private void bt_hotkey_Click(object sender, EventArgs e)
         {
-            using (DialogChangeHotKey dialog = new DialogChangeHotKey { MForm = this.MForm })
+            using (DialogChangeHotKey dialog = new DialogChangeHotKey())
             {
+                dialog.MForm = this.MForm;
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
                 K2XRegistry.SetHotKeyValues(dialog.hotkeyMod, dialog.hotkey);
