@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using gui_controls;
 using IniParser.Model;
 
 namespace keys2xinput_gui
@@ -11,115 +10,79 @@ namespace keys2xinput_gui
     /// The options page: the profile's GUI type, the emulated controller, how input is captured,
     /// the core's priorities, confining the mouse to a window and the Fortnite workarounds.
     /// </summary>
-    public class UCConfigOptions : UCBase
+    public partial class UCConfigOptions : UCBase
     {
         /// <summary>Stored values of the three priority choices, in the order of the lists.</summary>
         private static readonly uint[] process_priorities = { (uint)ProcessPriorityClass.High, (uint)ProcessPriorityClass.AboveNormal, (uint)ProcessPriorityClass.Normal };
         private static readonly uint[] thread_priorities = { (uint)ThreadPriorityLevel.Highest, (uint)ThreadPriorityLevel.AboveNormal, (uint)ThreadPriorityLevel.Normal };
 
         private ToolTip info_tooltip = new ToolTip();
-        private GroupBox gb_gui, gb_controller, gb_capture, gb_priority, gb_confine_to_window, gb_fn_workarounds;
-        private Label lb_gui_type, lb_type, lb_keyboard, lb_mouse, lb_block_keys, lb_block_custom, lb_process, lb_thread;
-        private Label lb_auto_toggle_gamepad, lb_auto_confine_mouse, lb_cm_keybind, lb_bus_fix, lb_leftstick_redirect;
-        private FlatCombo cb_gui_type, cb_type, cb_process, cb_thread;
-        private ToggleSwitch ts_keyboard, ts_mouse, ts_block_keys, ts_auto_toggle_gamepad, ts_auto_confine_mouse, ts_bus_fix;
-        private RoundButton bt_cm_key, bt_cm_unbind, bt_confine, bt_leftstick_redirect;
 
         public UCConfigOptions()
         {
             InitializeComponent();
-            this.Disposed += (s, e) => info_tooltip.Dispose();
+
+            ts_keyboard.checkedKnobColor = Color.Coral;
+            ts_mouse.checkedKnobColor = Color.Coral;
+            ts_block_keys.checkedKnobColor = Color.Coral;
+            ts_auto_toggle_gamepad.checkedKnobColor = Color.Coral;
+            ts_auto_confine_mouse.checkedKnobColor = Color.Coral;
+            ts_bus_fix.checkedKnobColor = Color.Coral;
+
+            // The tooltip is created by this control rather than the designer container, so it is
+            // disposed here.
+            this.Disposed += new EventHandler(UCConfigOptions_Disposed);
+
+            info_tooltip.InitialDelay = 200;
+            info_tooltip.ReshowDelay = 200;
+            info_tooltip.IsBalloon = true;
         }
 
-        private void InitializeComponent()
+        private void UCConfigOptions_Disposed(object sender, EventArgs e)
         {
-            this.SuspendLayout();
-            gb_gui = Group("gb_gui", 8, 4, 300, 52);
-            lb_gui_type = Row(gb_gui, "lb_gui_type", 20, cb_gui_type = Combo("cb_gui_type"));
-            gb_controller = Group("gb_controller", 8, 60, 300, 52);
-            lb_type = Row(gb_controller, "lb_type", 20, cb_type = Combo("cb_type"));
-            cb_type.Items.AddRange(new object[] { "Xbox 360", "DualShock 4" });
-            gb_priority = Group("gb_priority", 8, 116, 300, 80);
-            lb_process = Row(gb_priority, "lb_process", 20, cb_process = Combo("cb_process"));
-            lb_thread = Row(gb_priority, "lb_thread", 48, cb_thread = Combo("cb_thread"));
-            gb_fn_workarounds = Group("gb_fn_workarounds", 8, 200, 300, 80);
-            lb_bus_fix = Row(gb_fn_workarounds, "lb_bus_fix", 20, ts_bus_fix = Switch("ts_bus_fix"));
-            lb_leftstick_redirect = Row(gb_fn_workarounds, "lb_leftstick_redirect", 48, bt_leftstick_redirect = Button("bt_leftstick_redirect", 110));
-
-            gb_capture = Group("gb_capture", 320, 4, 312, 108);
-            lb_keyboard = Row(gb_capture, "lb_keyboard", 20, ts_keyboard = Switch("ts_keyboard"));
-            lb_mouse = Row(gb_capture, "lb_mouse", 48, ts_mouse = Switch("ts_mouse"));
-            lb_block_keys = Row(gb_capture, "lb_block_keys", 76, ts_block_keys = Switch("ts_block_keys"));
-            lb_block_custom = new Label { Name = "lb_block_custom", Location = new Point(200, 78), AutoSize = true };
-            gb_capture.Controls.Add(lb_block_custom);
-            gb_confine_to_window = Group("gb_confine_to_window", 320, 116, 312, 164);
-            lb_auto_toggle_gamepad = Row(gb_confine_to_window, "lb_auto_toggle_gamepad", 20, ts_auto_toggle_gamepad = Switch("ts_auto_toggle_gamepad"));
-            lb_auto_confine_mouse = Row(gb_confine_to_window, "lb_auto_confine_mouse", 48, ts_auto_confine_mouse = Switch("ts_auto_confine_mouse"));
-            lb_cm_keybind = Row(gb_confine_to_window, "lb_cm_keybind", 80, bt_cm_key = Button("bt_cm_key", 110));
-            bt_cm_unbind = Button("bt_cm_unbind", 28);
-            bt_cm_unbind.Location = new Point(bt_cm_key.Right + 4, bt_cm_key.Top);
-            gb_confine_to_window.Controls.Add(bt_cm_unbind);
-            bt_confine = Button("bt_confine", 110);
-            bt_confine.Location = new Point(bt_cm_key.Left, 118);
-            gb_confine_to_window.Controls.Add(bt_confine);
-
-            Attach();
-            bt_cm_key.Click += bt_cm_key_Click;
-            bt_cm_unbind.Click += bt_cm_unbind_Click;
-            bt_confine.Click += bt_confine_Click;
-            bt_leftstick_redirect.Click += bt_leftstick_redirect_Click;
-
-            this.Controls.AddRange(new Control[] { gb_gui, gb_controller, gb_priority, gb_fn_workarounds, gb_capture, gb_confine_to_window });
-            this.Name = "UCConfigOptions";
-            this.ResumeLayout(false);
+            info_tooltip.Dispose();
         }
 
-        private static GroupBox Group(string name, int x, int y, int w, int h)
+        private void UCConfigOptions_Load(object sender, EventArgs e)
         {
-            return new GroupBox { Name = name, Location = new Point(x, y), Size = new Size(w, h), FlatStyle = FlatStyle.Flat };
-        }
 
-        private static Label Row(GroupBox gb, string name, int y, Control control)
-        {
-            Label lb = new Label { Name = name, Location = new Point(10, y + 3), Size = new Size(150, 18), AutoEllipsis = true };
-            control.Location = new Point(165, y);
-            gb.Controls.Add(lb);
-            gb.Controls.Add(control);
-            return lb;
-        }
-
-        private static FlatCombo Combo(string name)
-        {
-            return new FlatCombo { Name = name, DropDownStyle = ComboBoxStyle.DropDownList, FlatStyle = FlatStyle.Flat, Size = new Size(125, 21) };
-        }
-
-        private static ToggleSwitch Switch(string name)
-        {
-            return new ToggleSwitch { Name = name, Size = new Size(52, 21), Cursor = Cursors.Hand, checkedKnobColor = Color.Coral };
-        }
-
-        private static RoundButton Button(string name, int width)
-        {
-            return new RoundButton { Name = name, Size = new Size(width, 24), Cursor = Cursors.Hand, Text = "..." };
         }
 
         public override void SetColorMode()
         {
             base.SetColorMode();
             this.BackColor = MForm.cm_background[MForm.colorMode];
-            foreach (Control gb in this.Controls)
-            {
-                if (!(gb is GroupBox))
-                    continue;
-                gb.ForeColor = MForm.cm_foreground[MForm.colorMode];
-                foreach (Control c in gb.Controls)
-                    c.ForeColor = MForm.cm_foreground[MForm.colorMode];
-            }
-            foreach (FlatCombo cb in new[] { cb_gui_type, cb_type, cb_process, cb_thread })
-            {
-                FlatCombo combo = cb;
-                K2XColor.SetColor_ComboBox(MForm, ref combo);
-            }
+
+            gb_gui.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_gui_type.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            gb_controller.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_type.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            gb_priority.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_process.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_thread.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            gb_fn_workarounds.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_bus_fix.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_bus_fix.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_leftstick_redirect.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            gb_capture.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_keyboard.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_keyboard.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_mouse.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_mouse.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_block_keys.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_block_keys.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_block_custom.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            gb_confine_to_window.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_auto_toggle_gamepad.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_auto_toggle_gamepad.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_auto_confine_mouse.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            ts_auto_confine_mouse.ForeColor = MForm.cm_foreground[MForm.colorMode];
+            lb_cm_keybind.ForeColor = MForm.cm_foreground[MForm.colorMode];
+
+            K2XColor.SetColor_ComboBox(MForm, ref cb_gui_type);
+            K2XColor.SetColor_ComboBox(MForm, ref cb_type);
+            K2XColor.SetColor_ComboBox(MForm, ref cb_process);
+            K2XColor.SetColor_ComboBox(MForm, ref cb_thread);
             K2XColor.SetColor_BindButton(MForm, ref bt_cm_key);
             K2XColor.SetColor_UnBindButton(MForm, ref bt_cm_unbind);
             K2XColor.SetColor_BindButton(MForm, ref bt_confine);
@@ -172,10 +135,12 @@ namespace keys2xinput_gui
             info_tooltip.SetToolTip(lb_bus_fix, t.tooltip_bus_jump_fix);
             info_tooltip.SetToolTip(lb_leftstick_redirect, t.tooltip_leftstick_redirect);
 
-            foreach (Control gb in this.Controls)
-            {
-                gb.RightToLeft = rtl;
-            }
+            gb_gui.RightToLeft = rtl;
+            gb_controller.RightToLeft = rtl;
+            gb_priority.RightToLeft = rtl;
+            gb_fn_workarounds.RightToLeft = rtl;
+            gb_capture.RightToLeft = rtl;
+            gb_confine_to_window.RightToLeft = rtl;
         }
 
         private void SetItems(FlatCombo cb, params string[] items)
