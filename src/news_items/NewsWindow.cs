@@ -13,55 +13,44 @@ namespace news_items {
     /// not viewed yet marks it viewed; a link the user opens goes to the browser, and both are
     /// queued as events for the news server. The html is shown as its text, with its links.
     /// </summary>
-    public class NewsWindow : Form {
+    public partial class NewsWindow : Form {
 
         private readonly NewsItems news;
         private int index = -1;
 
-        private Label lb_issued;
-        private LinkLabel lb_html;
-        private gui_controls.RoundButton bt_previous;
-        private gui_controls.RoundButton bt_next;
-        private gui_controls.RoundButton bt_close;
-        private ToolTip tooltip = new ToolTip();
+        private ToolTip info_tooltip = new ToolTip();
 
         public NewsWindow( NewsItems news ) {
 
             this.news = news;
             InitializeComponent();
-            this.Disposed += ( s, e ) => tooltip.Dispose();
+
+            // The tooltip is created by this window rather than the designer container, so it is
+            // disposed here.
+            this.Disposed += new EventHandler( NewsWindow_Disposed );
+
+            info_tooltip.InitialDelay = 200;
+            info_tooltip.ReshowDelay = 200;
+            info_tooltip.IsBalloon = true;
         }
 
-        private void InitializeComponent() {
+        private void NewsWindow_Disposed( object sender, EventArgs e ) {
 
-            this.SuspendLayout();
-
-            lb_issued = new Label { Name = "lb_issued", Location = new Point( 12, 10 ), Size = new Size( 456, 20 ), Font = new Font( "Century Gothic", 11f, FontStyle.Bold ) };
-            lb_html = new LinkLabel { Name = "lb_html", Location = new Point( 12, 38 ), Size = new Size( 456, 250 ), LinkBehavior = LinkBehavior.HoverUnderline };
-            lb_html.LinkClicked += lb_html_LinkClicked;
-
-            bt_previous = new gui_controls.RoundButton { Name = "bt_previous", Location = new Point( 12, 300 ), Size = new Size( 36, 36 ), Cursor = Cursors.Hand };
-            bt_next = new gui_controls.RoundButton { Name = "bt_next", Location = new Point( 54, 300 ), Size = new Size( 36, 36 ), Cursor = Cursors.Hand };
-            bt_close = new gui_controls.RoundButton { Name = "bt_close", Location = new Point( 378, 304 ), Size = new Size( 90, 29 ), Cursor = Cursors.Hand };
-            bt_previous.Click += ( s, e ) => ShowItem( index - 1 );
-            bt_next.Click += ( s, e ) => ShowItem( index + 1 );
-            bt_close.Click += ( s, e ) => news.cbCloseNews!();
-
-            this.Controls.AddRange( new Control[] { lb_issued, lb_html, bt_previous, bt_next, bt_close } );
-            this.ClientSize = new Size( 480, 348 );
-            this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "NewsWindow";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = K2XCommon.K2X_GUI_TITLE_NAME;
-            this.ResumeLayout( false );
+            info_tooltip.Dispose();
         }
 
         protected override void OnLoad( EventArgs e ) {
 
             base.OnLoad( e );
+            NewsWindow_Load2();
+        }
+
+        private void NewsWindow_Load( object sender, EventArgs e ) {
+
+        }
+
+        private void NewsWindow_Load2() {
+
             SetColorMode();
             SetLanguageMode();
 
@@ -79,20 +68,29 @@ namespace news_items {
 
             Color back = dark ? Color.FromArgb( 38, 36, 43 ) : Color.White;
             Color fore = dark ? Color.FromArgb( 240, 240, 240 ) : Color.FromArgb( 38, 36, 43 );
+            Color hover = dark ? Color.FromArgb( 72, 70, 82 ) : Color.FromArgb( 220, 220, 228 );
             this.BackColor = back;
             lb_issued.ForeColor = fore;
             lb_html.ForeColor = fore;
             lb_html.LinkColor = Color.Coral;
-            foreach( gui_controls.RoundButton rb in new[] { bt_previous, bt_next, bt_close } ) {
-                rb.backColor = back;
-                rb.hoverColor = dark ? Color.FromArgb( 72, 70, 82 ) : Color.FromArgb( 220, 220, 228 );
-                rb.pressedColor = Color.FromArgb( 86, 84, 97 );
-                rb.disabledColor = back;
-                rb.ForeColor = fore;
-                rb.borderColor = fore;
-                rb.borderThickness = 1f;
-                rb.cornerRadius = rb.Height / 1.75f;
-            }
+            SetColor_Button( bt_previous, back, fore, hover );
+            SetColor_Button( bt_next, back, fore, hover );
+            SetColor_Button( bt_close, back, fore, hover );
+        }
+
+        /// <summary>
+        /// The window's buttons: its own colours, a thin frame in the text colour.
+        /// </summary>
+        private static void SetColor_Button( gui_controls.RoundButton rb, Color back, Color fore, Color hover ) {
+
+            rb.backColor = back;
+            rb.hoverColor = hover;
+            rb.pressedColor = Color.FromArgb( 86, 84, 97 );
+            rb.disabledColor = back;
+            rb.ForeColor = fore;
+            rb.borderColor = fore;
+            rb.borderThickness = 1f;
+            rb.cornerRadius = rb.Height / 1.75f;
         }
 
         public void SetLanguageMode() {
@@ -101,8 +99,8 @@ namespace news_items {
             K2XLanguage lang = K2XLangSupport.GetLanguage( news.cbGetLanguage!(), ref codes );
             RightToLeft rtl = lang.RTL ? RightToLeft.Yes : RightToLeft.No;
             bt_close.Text = lang.genericText.Close;
-            tooltip.SetToolTip( bt_previous, lang.genericText.Previous );
-            tooltip.SetToolTip( bt_next, lang.genericText.Next );
+            info_tooltip.SetToolTip( bt_previous, lang.genericText.Previous );
+            info_tooltip.SetToolTip( bt_next, lang.genericText.Next );
             lb_issued.RightToLeft = rtl;
             lb_html.RightToLeft = rtl;
         }
@@ -166,6 +164,21 @@ namespace news_items {
         private static string Strip( string html ) {
 
             return WebUtility.HtmlDecode( Regex.Replace( html, "<[^>]*>", "" ) );
+        }
+
+        private void bt_previous_Click( object sender, EventArgs e ) {
+
+            ShowItem( index - 1 );
+        }
+
+        private void bt_next_Click( object sender, EventArgs e ) {
+
+            ShowItem( index + 1 );
+        }
+
+        private void bt_close_Click( object sender, EventArgs e ) {
+
+            news.cbCloseNews!();
         }
 
         private void lb_html_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e ) {
