@@ -16,7 +16,7 @@ namespace keys2xinput_gui
     /// name and the title buttons), a row of nav buttons and the page that edits the profile.
     /// Edits of a page stay pending in profile_pending until Apply writes them to core_config.
     /// </summary>
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         public enum ColorMode { Light = 0, Dark }
 
@@ -31,9 +31,6 @@ namespace keys2xinput_gui
         public K2XLanguage K2XLang;
         public float customFontSize = 8.25f;
 
-        public ImageList image_list_lmode;
-        public ImageList image_list_dmode;
-
         public string core_config = string.Empty;
         public IntPtr core_hWnd = IntPtr.Zero;
         public bool core_remap_enabled = true;
@@ -41,9 +38,6 @@ namespace keys2xinput_gui
         public bool bHasSettingsChanges;
         public string ProfileText = string.Empty;
 
-        public RoundButton bt_profiles;
-        public TextBox tb_update_log;
-        public ProgressBar pb_download;
         public K2XUpdate k2x_update;
         public news_items.NewsItems news;
         private news_items.NewsWindow news_window;
@@ -51,8 +45,6 @@ namespace keys2xinput_gui
         /// <summary>The program's number on the news server.</summary>
         private const int K2X_NEWS_PRODUCT_ID = 1;
 
-        // Indexes into the title image lists.
-        private const int IMG_SETTINGS = 0, IMG_INFO = 1, IMG_COLOR_MODE = 2, IMG_NEWS = 3, IMG_PROFILES = 4, IMG_MINIMIZE = 5, IMG_CLOSE = 6, IMG_SHUTDOWN = 7;
         private const int TITLE_HEIGHT = 30;
         private const float DEFAULT_FONT_SIZE_TITLE = 12.5f;
 
@@ -67,20 +59,11 @@ namespace keys2xinput_gui
         private UCBase current_page;
 
         private RoundButton[] nav_buttons;
-        private RoundButton[] title_buttons;
-        private RoundButton bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_settings, bt_news;
-        private RoundButton bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert;
-        private Panel pn_page;
-        private Label lb_status;
-        private Label lb_update;
         private Func<UpdateText, string> update_line;
-        private RoundButton bt_install;
-        private LinkLabel lb_visit;
         private ToolTip title_tooltip = new ToolTip();
         private Font TitleFont;
         private bool bProfileHover;
         private Point dragStart;
-        private Timer timer_status = new Timer { Interval = 1000 };
         private bool bPendingRestart;
         private bool bProfileError;
 
@@ -90,6 +73,17 @@ namespace keys2xinput_gui
         public MainForm()
         {
             InitializeComponent();
+
+            // In the order of Page.
+            this.nav_buttons = new RoundButton[] { bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert };
+
+            // The tooltip is created by this window rather than the designer container, so it is
+            // disposed here.
+            this.Disposed += new EventHandler(MainForm_Disposed);
+
+            title_tooltip.InitialDelay = 200;
+            title_tooltip.ReshowDelay = 200;
+            title_tooltip.IsBalloon = true;
         }
 
         public MainForm(string import_profile) : this()
@@ -97,157 +91,24 @@ namespace keys2xinput_gui
             this.import_profile = import_profile;
         }
 
-        private void InitializeComponent()
+        private void MainForm_Disposed(object sender, EventArgs e)
         {
-            this.image_list_lmode = TitleImages(
-                Properties.Resources.icons8_settings_Lmode_32, Properties.Resources.icons8_info_Lmode_32, Properties.Resources.icons8_first_quarter_Lmode_32,
-                Properties.Resources.icons8_news_Lmode_32a, Properties.Resources.icons8_user_folder_Lmode_32, Properties.Resources.icons8_subtract_Lmode_32,
-                Properties.Resources.icons8_multiply_Lmode_32, Properties.Resources.icons8_shutdown_Lmode_32, Properties.Resources.icons8_left_Lmode_32,
-                Properties.Resources.icons8_right_Lmode_32_32);
-            this.image_list_dmode = TitleImages(
-                Properties.Resources.icons8_settings_Dmode_32, Properties.Resources.icons8_info_Dmode_32, Properties.Resources.icons8_first_quarter_Dmode_32,
-                Properties.Resources.icons8_news_Dmode_32a, Properties.Resources.icons8_user_folder_Dmode_32, Properties.Resources.icons8_subtract_Dmode_32,
-                Properties.Resources.icons8_multiply_Dmode_32, Properties.Resources.icons8_shutdown_Dmode_32, Properties.Resources.icons8_left_Dmode_32,
-                Properties.Resources.icons8_right_Dmode_32_32);
-
-            this.SuspendLayout();
-
-            // Title buttons, right to left.
-            this.bt_close = TitleButton("bt_close", IMG_CLOSE, 0);
-            this.bt_minimize = TitleButton("bt_minimize", IMG_MINIMIZE, 1);
-            this.bt_color_mode = TitleButton("bt_color_mode", IMG_COLOR_MODE, 2);
-            this.bt_info = TitleButton("bt_info", IMG_INFO, 3);
-            this.bt_shutdown = TitleButton("bt_shutdown", IMG_SHUTDOWN, 4);
-            this.bt_profiles = TitleButton("bt_profiles", IMG_PROFILES, 5);
-            this.bt_settings = TitleButton("bt_settings", IMG_SETTINGS, 6);
-            this.bt_news = TitleButton("bt_news", IMG_NEWS, 7);
-            this.title_buttons = new RoundButton[] { bt_close, bt_minimize, bt_color_mode, bt_info, bt_shutdown, bt_profiles, bt_settings, bt_news };
-            this.bt_close.Click += (s, e) => this.Close();
-            this.bt_minimize.Click += (s, e) => this.WindowState = FormWindowState.Minimized;
-            this.bt_color_mode.Click += bt_color_mode_Click;
-            this.bt_info.Click += bt_info_Click;
-            this.bt_shutdown.Click += bt_shutdown_Click;
-            this.bt_settings.Click += bt_settings_Click;
-            this.bt_news.Click += (s, e) => OpenNews();
-            this.timer_status.Tick += (s, e) => UpdateStatus();
-            this.bt_profiles.Click += (s, e) => ShowPage(Page.Profiles);
-            this.bt_profiles.MouseEnter += (s, e) => { bProfileHover = true; InvalidateTitle(); };
-            this.bt_profiles.MouseLeave -= bt_title_bar_MouseLeave;
-            this.bt_profiles.MouseLeave += bt_profile_button_MouseLeave;
-
-            // Nav buttons, one for each config page.
-            this.bt_left_stick = NavButton("bt_left_stick", Page.LeftStick);
-            this.bt_right_stick = NavButton("bt_right_stick", Page.RightStick);
-            this.bt_dpad_hat = NavButton("bt_dpad_hat", Page.Dpad);
-            this.bt_buttons = NavButton("bt_buttons", Page.Buttons);
-            this.bt_options = NavButton("bt_options", Page.Options);
-            this.bt_expert = NavButton("bt_expert", Page.Expert);
-            this.nav_buttons = new RoundButton[] { bt_left_stick, bt_right_stick, bt_dpad_hat, bt_buttons, bt_options, bt_expert };
-
-            this.pn_page = new Panel();
-            this.pn_page.Location = new Point(10, 72);
-            this.pn_page.Name = "pn_page";
-            this.pn_page.Size = new Size(640, 340);
-
-            this.lb_status = new Label();
-            this.lb_status.AutoEllipsis = true;
-            this.lb_status.Location = new Point(12, 416);
-            this.lb_status.Name = "lb_status";
-            this.lb_status.Size = new Size(300, 18);
-
-            // The update line: what the update check found, and the install button.
-            this.lb_update = new Label();
-            this.lb_update.AutoEllipsis = true;
-            this.lb_update.Location = new Point(316, 416);
-            this.lb_update.Name = "lb_update";
-            this.lb_update.Size = new Size(206, 18);
-            this.lb_update.TextAlign = ContentAlignment.TopRight;
-
-            this.bt_install = new RoundButton();
-            this.bt_install.Cursor = Cursors.Hand;
-            this.bt_install.Location = new Point(528, 412);
-            this.bt_install.Name = "bt_install";
-            this.bt_install.Size = new Size(120, 24);
-            this.bt_install.Visible = false;
-            this.bt_install.Click += bt_install_Click;
-
-            this.lb_visit = new LinkLabel();
-            this.lb_visit.Location = new Point(528, 416);
-            this.lb_visit.Name = "lb_visit";
-            this.lb_visit.Size = new Size(120, 18);
-            this.lb_visit.Visible = false;
-            this.lb_visit.LinkClicked += (s, e) => K2XCommon.LaunchWebsite("https://www.devstudio.example/keys2xinput/?utm_source=application&utm_medium=update");
-
-            this.pb_download = new ProgressBar();
-            this.pb_download.Location = new Point(528, 418);
-            this.pb_download.Name = "pb_download";
-            this.pb_download.Size = new Size(120, 12);
-            this.pb_download.Visible = false;
-
-            this.tb_update_log = new TextBox();
-            this.tb_update_log.Multiline = true;
-            this.tb_update_log.Name = "tb_update_log";
-            this.tb_update_log.ReadOnly = true;
-            this.tb_update_log.ScrollBars = ScrollBars.Vertical;
-            this.tb_update_log.Visible = false;
-
-            this.Controls.AddRange(title_buttons);
-            this.Controls.AddRange(nav_buttons);
-            this.Controls.Add(this.pn_page);
-            this.Controls.Add(this.lb_status);
-            this.Controls.Add(this.lb_update);
-            this.Controls.Add(this.bt_install);
-            this.Controls.Add(this.lb_visit);
-            this.Controls.Add(this.pb_download);
-            this.Controls.Add(this.tb_update_log);
-
-            this.AutoScaleMode = AutoScaleMode.Inherit;
-            this.ClientSize = new Size(660, 440);
-            this.DoubleBuffered = true;
-            this.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "MainForm";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = K2XCommon.K2X_GUI_TITLE_NAME;
-            this.ResumeLayout(false);
-        }
-
-        private static ImageList TitleImages(params Image[] images)
-        {
-            ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(32, 32) };
-            list.Images.AddRange(images);
-            return list;
-        }
-
-        private RoundButton TitleButton(string name, int imageIndex, int slot)
-        {
-            RoundButton rb = new RoundButton();
-            rb.Name = name;
-            rb.Size = new Size(30, 30);
-            rb.Location = new Point(660 - 32 - slot * 32, -1);
-            rb.ImageIndex = imageIndex;
-            rb.TabStop = false;
-            rb.Cursor = Cursors.Hand;
-            rb.MouseEnter += bt_title_bar_MouseEnter;
-            rb.MouseLeave += bt_title_bar_MouseLeave;
-            return rb;
-        }
-
-        private RoundButton NavButton(string name, Page page)
-        {
-            RoundButton rb = new RoundButton();
-            rb.Name = name;
-            rb.Size = new Size(100, 30);
-            rb.Location = new Point(10 + (int)page * 108, 36);
-            rb.Cursor = Cursors.Hand;
-            rb.Click += (s, e) => ShowPage(page);
-            return rb;
+            title_tooltip.Dispose();
         }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            MainForm_Load2();
+        }
 
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void MainForm_Load2()
+        {
             bool bIsFirstGUITypeUpgrade = false;
             b_first_install = K2XRegistry.Setup(ref core_config, ref bIsFirstGUITypeUpgrade);
 
@@ -287,7 +148,8 @@ namespace keys2xinput_gui
             // thread: the hidden log and progress bar get theirs before the update check's workers.
             IntPtr handle = tb_update_log.Handle;
             handle = pb_download.Handle;
-            k2x_update = new K2XUpdate { MForm = this };
+            k2x_update = new K2XUpdate();
+            k2x_update.MForm = this;
             bool bAutoUpdate = true;
             K2XRegistry.GetUpdateVars(ref k2x_update.registry_UUID, ref bAutoUpdate, ref k2x_update.registry_lastUpdateCheck,
                 ref k2x_update.registry_updateInterval, ref k2x_update.registry_uinst_version);
@@ -357,8 +219,13 @@ namespace keys2xinput_gui
                 return;
             }
             news_window = new news_items.NewsWindow(news);
-            news_window.FormClosed += (s, e) => news_window = null;
+            news_window.FormClosed += new FormClosedEventHandler(news_window_FormClosed);
             news_window.Show(this);
+        }
+
+        private void news_window_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            news_window = null;
         }
 
         /// <summary>
@@ -486,13 +353,6 @@ namespace keys2xinput_gui
             lb_status.Text = text.lb_status + " " + s;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                timer_status.Dispose();
-            base.Dispose(disposing);
-        }
-
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == K2XCommon.WM_K2X__GUI_UPDATE_STATUS)
@@ -529,9 +389,10 @@ namespace keys2xinput_gui
             switch (page)
             {
                 case Page.LeftStick:
-                    return new UCConfigStick { bIsLeftThumbStick = true };
                 case Page.RightStick:
-                    return new UCConfigStick { bIsLeftThumbStick = false };
+                    UCConfigStick stick = new UCConfigStick();
+                    stick.bIsLeftThumbStick = (page == Page.LeftStick);
+                    return stick;
                 case Page.Dpad:
                     return new UCConfigDpad();
                 case Page.Buttons:
@@ -681,10 +542,20 @@ namespace keys2xinput_gui
             lb_update.ForeColor = cm_foreground[colorMode];
             lb_visit.LinkColor = Color.Coral;
             K2XColor.SetColor_NavButton(this, ref bt_install);
-            for (int i = 0; i < title_buttons.Length; i++)
-                K2XColor.SetColor_TitleMenuButton(this, ref title_buttons[i]);
-            for (int i = 0; i < nav_buttons.Length; i++)
-                K2XColor.SetColor_MainMenuButton(this, ref nav_buttons[i]);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_close);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_minimize);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_color_mode);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_info);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_shutdown);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_profiles);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_settings);
+            K2XColor.SetColor_TitleMenuButton(this, ref bt_news);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_left_stick);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_right_stick);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_dpad_hat);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_buttons);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_options);
+            K2XColor.SetColor_MainMenuButton(this, ref bt_expert);
             Invalidate(true);
         }
 
@@ -705,8 +576,12 @@ namespace keys2xinput_gui
             bt_buttons.Text = K2XLang.mainformText.bt_buttons;
             bt_options.Text = K2XLang.mainformText.bt_options;
             bt_expert.Text = K2XLang.mainformText.bt_expert;
-            foreach (RoundButton rb in nav_buttons)
-                rb.RightToLeft = rtl;
+            bt_left_stick.RightToLeft = rtl;
+            bt_right_stick.RightToLeft = rtl;
+            bt_dpad_hat.RightToLeft = rtl;
+            bt_buttons.RightToLeft = rtl;
+            bt_options.RightToLeft = rtl;
+            bt_expert.RightToLeft = rtl;
             lb_status.RightToLeft = rtl;
             lb_update.RightToLeft = rtl;
             bt_install.Text = K2XLang.updateText.bt_install;
@@ -734,7 +609,7 @@ namespace keys2xinput_gui
 
             if (K2XLang != null && TitleFont != null)
             {
-                float left = title_buttons[title_buttons.Length - 1].Left;
+                float left = bt_news.Left;
                 RectangleF rectTitle = new RectangleF(8, 0, left - 16, TITLE_HEIGHT);
                 using (StringFormat sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter,
                     FormatFlags = K2XLang.RTL ? StringFormatFlags.DirectionRightToLeft : 0 })
@@ -804,6 +679,51 @@ namespace keys2xinput_gui
             InvalidateTitle();
         }
 
+        private void bt_profiles_MouseEnter(object sender, EventArgs e)
+        {
+            bt_title_bar_MouseEnter(sender, e);
+            bProfileHover = true;
+            InvalidateTitle();
+        }
+
+        private void bt_close_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void bt_minimize_Click(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
+        }
+
+        private void bt_news_Click(object sender, EventArgs e)
+        {
+            OpenNews();
+        }
+
+        private void bt_profiles_Click(object sender, EventArgs e)
+        {
+            ShowPage(Page.Profiles);
+        }
+
+        /// <summary>
+        /// Each nav button opens the page of its place in nav_buttons.
+        /// </summary>
+        private void nav_button_Click(object sender, EventArgs e)
+        {
+            ShowPage((Page)Array.IndexOf(nav_buttons, sender));
+        }
+
+        private void timer_status_Tick(object sender, EventArgs e)
+        {
+            UpdateStatus();
+        }
+
+        private void lb_visit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            K2XCommon.LaunchWebsite("https://www.devstudio.example/keys2xinput/?utm_source=application&utm_medium=update");
+        }
+
         private void bt_color_mode_Click(object sender, EventArgs e)
         {
             colorMode = 1 - colorMode;
@@ -832,8 +752,9 @@ namespace keys2xinput_gui
 
         private void bt_settings_Click(object sender, EventArgs e)
         {
-            using (DialogSettings ds = new DialogSettings { MForm = this })
+            using (DialogSettings ds = new DialogSettings())
             {
+                ds.MForm = this;
                 ds.ShowDialog(this);
             }
         }
@@ -862,8 +783,9 @@ namespace keys2xinput_gui
 
         private void bt_info_Click(object sender, EventArgs e)
         {
-            using (DialogAppliInfo dai = new DialogAppliInfo { MForm = this })
+            using (DialogAppliInfo dai = new DialogAppliInfo())
             {
+                dai.MForm = this;
                 dai.ShowDialog(this);
             }
         }
