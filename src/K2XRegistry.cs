@@ -190,7 +190,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetAutoUpdate(bool bAutoUpdate)
         {
             // Despite the variable name, this writes to the Keys2XInput key, not the publisher
@@ -204,7 +203,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetLastUpdateCheck(long lastUpdateCheck)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -216,7 +214,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetUpdateInterval(long updateInterval)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -238,7 +235,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetRunAsAdminValue(bool bAdmin)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -250,7 +246,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static bool GetRunAsAdminValue()
         {
             int value = 0;
@@ -265,7 +260,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void GetHotKeyValues(ref int hotkeyMod, ref int hotkey)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -296,7 +290,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetHotKeyValues(int hotkeyMod, int hotkey)
         {
             RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -309,7 +302,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static bool GetHotKeySound()
         {
             int value = 0;
@@ -324,7 +316,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetHotKeySound(bool bHotKeySound)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -336,7 +327,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetCurrentConfigLocation(string currentConfig)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -348,7 +338,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static int GetColorMode()
         {
             int value = 0;
@@ -363,7 +352,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetColorMode(int colorMode)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -375,7 +363,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static bool GetNewsAutoUpdate()
         {
             bool value = true;
@@ -390,7 +377,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetNewsAutoUpdate(bool bAutoUpdate)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -402,7 +388,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static long GetNewsLastUpdateCheck()
         {
             long value = 0;
@@ -416,7 +401,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetNewsLastUpdateCheck(long lastUpdateCheck)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
@@ -428,7 +412,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static long GetNewsUpdateInterval()
         {
             long value = 0;
@@ -442,7 +425,6 @@ namespace keys2xinput_gui
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
-
         public static void SetNewsUpdateInterval(long updateInterval)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
