@@ -266,7 +266,8 @@ namespace keys2xinput_gui
         }
 
         /// <summary>
-        /// The core reads the active profile again. A core that runs elevated can't be reached.
+        /// The core reads the active profile again and gets the user's on/off choice. A core that
+        /// runs elevated can't be reached.
         /// </summary>
         public void HandProfileToCore()
         {
@@ -278,6 +279,7 @@ namespace keys2xinput_gui
                     return;
                 }
                 K2XCoreClient.UpdateConfig(core_hWnd);
+                K2XCoreClient.SetCoreEnabled(core_hWnd, core_remap_enabled);
             }
             UpdateStatus();
         }

@@ -157,6 +157,16 @@ namespace keys2xinput_gui.Tests
                 // The pause that the status line saw is not the user's choice.
                 Ui.Click(form, "bt_shutdown");
                 Assert.False(K2XCoreClient.GetCoreEnabled(form.core_hWnd));
+
+                // A core restarted by an Apply gets the choice with the profile.
+                IntPtr first = form.core_hWnd;
+                Ui.Field<CheckBox>(Ui.Page(form), "ts_keyboard").Checked = true;
+                Ui.Click(Ui.Page(form), "bt_apply");
+                Assert.NotEqual(first, form.core_hWnd);
+                Assert.False(K2XCoreClient.GetCoreEnabled(form.core_hWnd));
+                Assert.Equal(form.K2XLang.mainformText.lb_status + " " + form.K2XLang.mainformText.lb_core_disabled, Status(form));
+                Ui.Click(form, "bt_shutdown");
+                Assert.True(K2XCoreClient.GetCoreEnabled(form.core_hWnd));
             }
         }
     }
