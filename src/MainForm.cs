@@ -433,8 +433,8 @@ namespace keys2xinput_gui
                 uc.OnInitOnce(this);
             }
             current_page = uc;
-            uc.OnSetProfile(ref profile_pending);
             pn_page.Controls.Add(uc);
+            uc.OnSetProfile(ref profile_pending);
 
             for (int i = 0; i < nav_buttons.Length; i++)
             {
