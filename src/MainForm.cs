@@ -153,8 +153,6 @@ namespace keys2xinput_gui
             bool bAutoUpdate = true;
             K2XRegistry.GetUpdateVars(ref k2x_update.registry_UUID, ref bAutoUpdate, ref k2x_update.registry_lastUpdateCheck,
                 ref k2x_update.registry_updateInterval, ref k2x_update.registry_uinst_version);
-            if (bAutoUpdate)
-                k2x_update.StartUpdateCheck();
 
             news = new news_items.NewsItems();
             news.MForm = this;
@@ -176,7 +174,14 @@ namespace keys2xinput_gui
             news.cbSetUpdateNewsInterval = K2XRegistry.SetNewsUpdateInterval;
             news.cbOpenBrowser = K2XCommon.LaunchWebsite;
             news.cbCheckSignature = K2XUpdate.CheckSignature;
-            news.LoadNews();
+            // Mono raises Load before the window's handle is finished and answers InvokeRequired
+            // false on every thread until then, so the update check and the news start after it.
+            BeginInvoke((MethodInvoker)(() =>
+            {
+                if (bAutoUpdate)
+                    k2x_update.StartUpdateCheck();
+                news.LoadNews();
+            }));
 
             // A later start with a profile file hands it to this window (Program).
             System.Text.StringBuilder class_name = new System.Text.StringBuilder(256);
