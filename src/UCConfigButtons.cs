@@ -26,6 +26,7 @@ namespace keys2xinput_gui
 
         private uint left_trigger_strength = 0;
         private uint right_trigger_strength = 0;
+        private bool bKeepDescSwitch = false;
 
         public UCConfigButtons()
         {
@@ -217,7 +218,8 @@ namespace keys2xinput_gui
             // The handler is detached while Checked is set, because it calls ReSetUIFields, which
             // would otherwise run again from inside itself.
             ts_show_x360_desc.CheckedChanged -= ts_show_desc_CheckedChanged; // do not launch updates...
-            ts_show_x360_desc.Checked = ds4_pad;
+            if (!bKeepDescSwitch) // the switch's own handler keeps the user's choice
+                ts_show_x360_desc.Checked = ds4_pad;
             ts_show_x360_desc.CheckedChanged += ts_show_desc_CheckedChanged;
 
             // Tags and texts are reloaded before the labels and visibility are set below.
@@ -348,15 +350,14 @@ namespace keys2xinput_gui
         /// </summary>
         private void ApplyFieldsToIni()
         {
-            // "enabled" depends only on the first trigger key. A trigger with only key2 bound is
-            // saved with enabled 0, and InitControllerButtons then loads both of its keys as
-            // unbound.
-            IniHelpers.SetUInt32Ini(ref local_profile, "left_trigger", "enabled", (((byte)this.bt_left_trigger.Tag) != 0) ? (UInt32)1 : 0, false);
+            // A trigger is enabled when either of its keys is bound, since InitControllerButtons
+            // loads both keys of a disabled trigger as unbound.
+            IniHelpers.SetUInt32Ini(ref local_profile, "left_trigger", "enabled", (((byte)this.bt_left_trigger.Tag) != 0 || ((byte)this.bt_left2_trigger.Tag) != 0) ? (UInt32)1 : 0, false);
             IniHelpers.SetUInt32Ini(ref local_profile, "left_trigger", "key", (byte)this.bt_left_trigger.Tag, true);
             IniHelpers.SetUInt32Ini(ref local_profile, "left_trigger", "key2", (byte)this.bt_left2_trigger.Tag, true);
             IniHelpers.SetUInt32Ini(ref local_profile, "left_trigger", "strength", left_trigger_strength & 0xFF, false);
 
-            IniHelpers.SetUInt32Ini(ref local_profile, "right_trigger", "enabled", (((byte)this.bt_right_trigger.Tag) != 0) ? (UInt32)1 : 0, false);
+            IniHelpers.SetUInt32Ini(ref local_profile, "right_trigger", "enabled", (((byte)this.bt_right_trigger.Tag) != 0 || ((byte)this.bt_right2_trigger.Tag) != 0) ? (UInt32)1 : 0, false);
             IniHelpers.SetUInt32Ini(ref local_profile, "right_trigger", "key", (byte)this.bt_right_trigger.Tag, true);
             IniHelpers.SetUInt32Ini(ref local_profile, "right_trigger", "key2", (byte)this.bt_right2_trigger.Tag, true);
             IniHelpers.SetUInt32Ini(ref local_profile, "right_trigger", "strength", right_trigger_strength & 0xFF, false);
@@ -427,7 +428,12 @@ namespace keys2xinput_gui
         }
         private void ts_show_desc_CheckedChanged(object sender, EventArgs e)
         {
+            // Unmerged key edits go into local_profile first, so the reload below keeps them.
+            if (bHasChanges)
+                ApplyFieldsToIni();
+            bKeepDescSwitch = true;
             ReSetUIFields();
+            bKeepDescSwitch = false;
         }
         private void bt_key_unbind_Click(object sender, EventArgs e)
         {
