@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using news_items;
 using Xunit;
@@ -93,6 +95,39 @@ namespace keys2xinput_gui.Tests
                     Assert.Contains(server.Log, l => l.StartsWith("POST /unews.php {\"a\":1,\"c\":1001,") && l.Contains("\"link\":\"5\""));
                     Assert.Equal(new[] { 2 }, Saved().news.Select(n => n.newsID));
                 }
+            }
+        }
+
+        [Fact]
+        public void QueuedLinkWithBraces_IsSent()
+        {
+            Stored(Item(1, 1));
+            File.WriteAllText(NewsJson, File.ReadAllText(NewsJson).Replace("\"events\": []",
+                "\"events\": [{\"c\": 1006, \"newsID\": 1, \"link\": \"https://news.example/{1}\", \"issued\": \"2026-12-01T10:00:00\"}]"));
+            using (UpdateTests.Server server = new UpdateTests.Server("2.0.0"))
+            {
+                K2XRegistry.SetNewsAutoUpdate(true);
+                using (MainForm form = Ui.Start())
+                    Assert.True(Ui.WaitFor(() => server.Log.Any(l => l.Contains("\"c\":1006,") && l.Contains("\"link\":\"https://news.example/{1}\""))));
+            }
+        }
+
+        [Fact]
+        public void WrongSignatureLoggedUnderTheLock_LeavesTheLockToTheWindowsThread()
+        {
+            Stored();
+            using (MainForm form = Ui.Start())
+            {
+                CMD_1001_Response served = new CMD_1001_Response { news = new List<NewsItem> { new NewsItem { newsID = 7, html = "<p>7</p>", sig = SIG } } };
+                Thread worker = new Thread(() => form.news.CMD_1001_Completed(ref served, new NewsEvent()));
+                worker.Start();
+                Thread.Sleep(500);
+                // As viewing an item does, while the worker logs the item it refused.
+                bool entered = Monitor.TryEnter(form.news, 3000);
+                if (entered)
+                    Monitor.Exit(form.news);
+                Assert.True(entered);
+                Assert.True(Ui.WaitFor(() => !worker.IsAlive && form.tb_update_log.Text.Contains("Wrong Signature for news item")));
             }
         }
 

@@ -649,8 +649,9 @@ namespace news_items {
             // The prefix lets the window tell news log lines from the main log.
             s = "{news}" + s;       // For gui to differentiate from Main log
 
+            // Posted, not waited for: callers may hold the lock that the window's thread waits on.
             if( news!.MForm!.InvokeRequired ) {
-                news.MForm.Invoke( new MethodInvoker( delegate () {
+                news.MForm.BeginInvoke( new MethodInvoker( delegate () {
                     news.cbDebugLog!( s );
                 } ) );
             } else {
@@ -837,7 +838,7 @@ namespace news_items {
                     break;
 
                 case (int)REQUEST_TYPE.UNEWS_CMD_REQUEST_NEWS_IDS_DATA:
-                    s = string.Format("[ ] Event Request News IDs contents. (" + eventItem.link + ")\r\n");
+                    s = string.Format("[ ] Event Request News IDs contents. ({0})\r\n", eventItem.link);
                     break;
 
                 case (int)REQUEST_TYPE.UNEWS_CMD_VIEWED_ID:
@@ -845,7 +846,7 @@ namespace news_items {
                     break;
 
                 case (int)REQUEST_TYPE.UNEWS_CMD_CLICKED_LINK:
-                    s = string.Format("[ ] Event clicked ID-Link. (" + eventItem.newsID.ToString() + ")(" + eventItem.link + ")\r\n");
+                    s = string.Format("[ ] Event clicked ID-Link. ({0})({1})\r\n", eventItem.newsID, eventItem.link);
                     break;
 
                 default:
@@ -872,16 +873,15 @@ namespace news_items {
             // place old queued events in time.
             long delta = (long)(DateTime.Now - eventItem!.issued).TotalSeconds;
 
-            // The packet is built by hand, so link and UUID are inserted as they are, without JSON
-            // escaping.
+            // The packet is built by hand; link and UUID are JSON-escaped as they are inserted.
             string s = "\"a\":{0},\"c\":{1},\"v\":{2},\"u\":\"{3}\",\"newsID\":{4},\"link\":\"{5}\",\"delta\":{6}";
             s = string.Format(s,
                 mPid,
                 eventItem.c,
                 appVersionInteger,
-                mUUID,
+                JsonEncodedText.Encode( mUUID ),
                 eventItem.newsID,
-                eventItem.link,
+                JsonEncodedText.Encode( eventItem.link ),
                 delta
                 );
 
