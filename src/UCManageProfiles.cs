@@ -297,8 +297,8 @@ namespace keys2xinput_gui
         {
             context_profile.Close(); // Hide() raises no Closing under Mono; Close() does, as Hide() does on .NET
 
-            // Import also needs a selection here, since the check runs before the item is tested.
-            if (lbox_profiles.SelectedIndex == -1)
+            // Import is the one item that needs no selection.
+            if (lbox_profiles.SelectedIndex == -1 && e.ClickedItem != toolStripMenuItem_Import)
                 return;
             if (e.ClickedItem == toolStripMenuItem_Rename)
             {
@@ -523,8 +523,8 @@ namespace keys2xinput_gui
             }
             // Exit Rename Mode...
             OnRenameCancel(); // Release Lock. 
-            // Fix Label
-            if (lbox_profiles.activated_profile == (string)lbox_profiles.SelectedItem)
+            // Fix Label, only once the file stands under its new name
+            if (lbox_profiles.activated_profile == (string)lbox_profiles.SelectedItem && File.Exists(ident2))
             {
                 MForm.core_config = ident2;
                 MForm.ProfileText = tb_profile.Text;

@@ -100,6 +100,13 @@ namespace keys2xinput_gui.Tests
                 File.WriteAllText(Ini("taken"), "[settings]\n");
                 Assert.False(Rename(page, "taken"));
                 Assert.True(File.Exists(Ini("k2x")));
+                // A name too long for the file system: the move fails, the active profile stays.
+                Assert.True(Rename(page, new string('n', 300)));
+                Assert.Equal(Ini("k2x"), form.core_config);
+                Assert.Equal("k2x", List(page).activated_profile);
+                Assert.Equal(form.core_config, Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Keys2XInput").GetValue("CurrentConfiguration"));
+                List(page).SelectedItem = "k2x";
+                Ui.Call(page, "SetupRenameSelected");
 
                 Assert.True(Rename(page, "mine"));
                 Assert.False(File.Exists(Ini("k2x")));
