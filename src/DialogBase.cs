@@ -190,6 +190,7 @@ namespace keys2xinput_gui
         SolidBrush broadValue = new SolidBrush( col_titleText );
         e.Graphics.DrawString( this.Text , this.TitleFont , broadValue , rectTitle , drawFormatT );
         broadValue.Dispose();
+        drawFormatT.Dispose();
       }
 
       float R = 16 * 1.5f;

@@ -661,11 +661,9 @@ namespace keys2xinput_gui
                         rsa.FromXmlString(PUBLIC_RSA_KEY);
 
                         // Read the file and create the hash
-                        Stream fs = new FileStream(localDownloadPath, FileMode.Open, FileAccess.Read);
-                        // If ComputeHash throws, fs is not closed here and the file handle stays
-                        // open until finalization.
-                        var hashvalue = hashAlgorithm.ComputeHash(fs);
-                        fs.Close();
+                        byte[] hashvalue;
+                        using (Stream fs = new FileStream(localDownloadPath, FileMode.Open, FileAccess.Read))
+                            hashvalue = hashAlgorithm.ComputeHash(fs);
 
                         var decVal = Convert.FromBase64String(updateResponseData.signature);
                         if (rsa.VerifyHash(hashvalue, decVal, HashAlgorithmName.SHA512, RSASignaturePadding.Pkcs1))

@@ -72,7 +72,8 @@ namespace keys2xinput_gui
         {
             base.SetLanguageMode();
 
-            lb_enable.Text = MForm.K2XLang.ConfigDpadText.lb_enable_dpad;
+            // The hat text for a shown profile in hat mode, as ReSetUIFields picks it.
+            lb_enable.Text = (local_profile != null && IniHelpers.GetUInt32Ini(ref local_profile, "settings", "emulate", 0) != 0) ? MForm.K2XLang.ConfigDpadText.lb_enable_hat : MForm.K2XLang.ConfigDpadText.lb_enable_dpad;
             lb_enable.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
             lb_up.Text = MForm.K2XLang.genericText.Up;

@@ -1208,6 +1208,7 @@ namespace keys2xinput_gui
                 // height above the centre point.
                 Rectangle modelRect = new Rectangle((int)(centerPoint.X - ((float)model_image_width * 0.5f)), (int)(centerPoint.Y - (float)model_image_height * 0.75f), model_image_width, model_image_height);
                 e.Graphics.DrawImage(Properties.Resources.model, modelRect, 0, 0, model_image_width, model_image_height, System.Drawing.GraphicsUnit.Pixel, ia);
+                ia.Dispose();
             }
         }
 
