@@ -172,7 +172,7 @@ namespace keys2xinput_gui
             {
                 // This relies on bIsExtendedKey being set in ProcessKeyEventArgs for this same
                 // keystroke.
-                newKey = 7; // numpad enter
+                newKey = K2XCommon.VK_NUMPAD_ENTER;
             }
 
             newKeyString = K2XCommon.GetKeyDescription(newKey);

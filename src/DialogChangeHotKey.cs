@@ -19,8 +19,8 @@ namespace keys2xinput_gui {
     /// Defaults apply only if the stored values do not replace them; the mask uses the same bits as
     /// the switches.
     /// </summary>
-    public int hotkeyMod = 1;
-    public int hotkey = 48;
+    public int hotkeyMod = K2XCommon.K2X_HOTKEY_MOD_DEFAULT;
+    public int hotkey = K2XCommon.K2X_HOTKEY_DEFAULT;
 
     /// <inheritdoc />
     protected override void OnLoad(EventArgs e) {

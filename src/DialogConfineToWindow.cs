@@ -206,9 +206,9 @@ namespace keys2xinput_gui
             tb_filename.TextChanged -= new EventHandler(tb_TextChanged);
 
             //actual values
-            ts_subtract_resize.Checked = (confine_opt & 1u) == 1u;
-            ts_use_client_rect.Checked = (confine_opt & 4u) == 4u;
-            ts_use_padding.Checked = (confine_opt & 8u) == 8u;
+            ts_subtract_resize.Checked = (confine_opt & K2XCommon.K2X__CONFINE_MOUSE_OPT__SUBTRACT_BORDER_RESIZE) == K2XCommon.K2X__CONFINE_MOUSE_OPT__SUBTRACT_BORDER_RESIZE;
+            ts_use_client_rect.Checked = (confine_opt & K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_CLIENT_RECT) == K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_CLIENT_RECT;
+            ts_use_padding.Checked = (confine_opt & K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_PADDING) == K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_PADDING;
 
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum, so
             // each padding is clamped first. The designer range is -65535..65535, so 70000 becomes
@@ -263,11 +263,11 @@ namespace keys2xinput_gui
             confine_opt = 0;
 
             if (ts_subtract_resize.Checked)
-                confine_opt |= 1u;
+                confine_opt |= K2XCommon.K2X__CONFINE_MOUSE_OPT__SUBTRACT_BORDER_RESIZE;
             if (ts_use_client_rect.Checked)
-                confine_opt |= 4u;
+                confine_opt |= K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_CLIENT_RECT;
             if (ts_use_padding.Checked)
-                confine_opt |= 8u;
+                confine_opt |= K2XCommon.K2X__CONFINE_MOUSE_OPT__USE_PADDING;
 
             // The cast from decimal cannot overflow, because the controls hold whole numbers
             // within -65535..65535.

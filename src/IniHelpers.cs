@@ -532,7 +532,7 @@ namespace keys2xinput_gui
             ThumbStick ts = new ThumbStick();
             LoadThumbStick(ref ini_data, ref ts, bIsLeft, bIsModifier);
             // Only profile 1 requires full speed. The other profiles accept any speed.
-            if (gui_type == 1)
+            if (gui_type == (int)GUI_TYPE.FORTNITE_BASIC)
             {
                 if (ts.speed_right != 100)
                     return false;
@@ -567,7 +567,7 @@ namespace keys2xinput_gui
 
             if (left_enabled != 0)
             {
-                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 0, true, false))
+                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.GENERIC_USE, true, false))
                     return false;
 
                 uint left_mod_key1 = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key", 0);
@@ -575,7 +575,7 @@ namespace keys2xinput_gui
 
                 if (left_mod_key1 != 0 || left_mod_key2 != 0)
                 {
-                    if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 0, true, true))
+                    if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.GENERIC_USE, true, true))
                         return false;
                 }
             }
@@ -584,7 +584,7 @@ namespace keys2xinput_gui
 
             if (right_enabled != 0)
             {
-                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 0, false, false))
+                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.GENERIC_USE, false, false))
                     return false;
 
                 uint right_mod_key1 = GetUInt32Ini(ref ini_data, "right_thumb_stick", "mod_select_key", 0);
@@ -592,7 +592,7 @@ namespace keys2xinput_gui
 
                 if (right_mod_key1 != 0 || right_mod_key2 != 0)
                 {
-                    if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 0, false, true))
+                    if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.GENERIC_USE, false, true))
                         return false;
                 }
             }
@@ -612,7 +612,7 @@ namespace keys2xinput_gui
             if (left_enabled == 0)
                 return false;
 
-            if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 2, true, false))
+            if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.FORTNITE_ADVANCED, true, false))
                 return false;
 
             uint left_mod_key1 = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key", 0);
@@ -620,7 +620,7 @@ namespace keys2xinput_gui
 
             if (left_mod_key1 != 0 || left_mod_key2 != 0)
             {
-                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 2, true, true))
+                if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.FORTNITE_ADVANCED, true, true))
                     return false;
             }
 
@@ -686,7 +686,7 @@ namespace keys2xinput_gui
             if (leftEnabled != 1)
                 return false;
 
-            if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, 1, true, false))
+            if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.FORTNITE_BASIC, true, false))
                 return false;
 
             leftEnabled = GetUInt32Ini(ref ini_data, "right_thumb_stick", "enabled", 0);
@@ -828,7 +828,7 @@ namespace keys2xinput_gui
         {
             ThumbStick ts = new ThumbStick();
             LoadThumbStick(ref ini_data, ref ts, bIsLeft, bIsModifier);
-            if (gui_type == 1)
+            if (gui_type == (int)GUI_TYPE.FORTNITE_BASIC)
             {
                 if (ts.speed_right != 100)
                     ts.speed_right = 100f;
@@ -861,7 +861,7 @@ namespace keys2xinput_gui
         /// </summary>
         private static void SetIniGUIType__generic_use(ref IniParser.Model.IniData ini_data)
         {
-            const int gui_type_number = 0;
+            const int gui_type_number = (int)GUI_TYPE.GENERIC_USE;
 
             ForceStickConfigWithinLimitsForGUIType(ref ini_data, gui_type_number, true, false);
             ForceStickConfigWithinLimitsForGUIType(ref ini_data, gui_type_number, true, true);
@@ -874,7 +874,7 @@ namespace keys2xinput_gui
 
         private static void SetIniGUIType__fortnite_advanced(ref IniParser.Model.IniData ini_data)
         {
-            const int gui_type_number = 2;
+            const int gui_type_number = (int)GUI_TYPE.FORTNITE_ADVANCED;
 
             // The stick is enabled before its limits are forced, so the result passes the enabled
             // check in GetIniGUIType__is_fortnite_advanced.
@@ -903,7 +903,7 @@ namespace keys2xinput_gui
         /// </summary>
         private static void SetIniGUIType__fortnite_simple(ref IniParser.Model.IniData ini_data)
         {
-            const int gui_type_number = 1;
+            const int gui_type_number = (int)GUI_TYPE.FORTNITE_BASIC;
 
             SetUInt32Ini(ref ini_data, "left_thumb_stick", "enabled", 1, false);
 
@@ -973,8 +973,8 @@ namespace keys2xinput_gui
             ThumbStick ts = new ThumbStick();
             LoadThumbStick(ref ini_data, ref ts, true, false);
             
-            float ds4DiagUpperMax = THUMB_X360_CIRCLE_slider_minmax[1, 0, 1];
-            float x360DiagUpperMax = THUMB_DS4_slider_minmax[1, 0, 1];
+            float ds4DiagUpperMax = THUMB_X360_CIRCLE_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
+            float x360DiagUpperMax = THUMB_DS4_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
 
             if (new_emulate_type == 0)
             {

@@ -260,7 +260,7 @@ namespace keys2xinput_gui
 
 				Marshal.StructureToPtr(cds, cds_ptr, false); //write the C/C++-style struct to unmanaged memory
 
-				WinAPI.SendMessage(hWnd, 74u, (IntPtr)K2XCommon.WM_COPYDATA__WPARAM__K2X_FILE, cds_ptr); // WM_COPYDATA
+				WinAPI.SendMessage(hWnd, WinAPI.WM_COPYDATA, (IntPtr)K2XCommon.WM_COPYDATA__WPARAM__K2X_FILE, cds_ptr);
 
 				// Only ERROR_ACCESS_DENIED counts as failure; it is what Windows gives when an
 				// unelevated process sends to an elevated window. Any other error code is treated

@@ -275,14 +275,14 @@ namespace keys2xinput_gui
             {
                 // A modifier value of 1 and key code 0x30 are the defaults. Their meaning is
                 // defined by whoever registers the hotkey.
-                hotkeyMod = 0x00000001;
+                hotkeyMod = K2XCommon.K2X_HOTKEY_MOD_DEFAULT;
                 rk.SetValue("HotKeyMod", hotkeyMod, RegistryValueKind.DWord);
             }
 
             hotkey = (int)rk.GetValue("HotKey", -1);
             if (hotkey == -1)
             {
-                hotkey = 0x30;
+                hotkey = K2XCommon.K2X_HOTKEY_DEFAULT;
                 rk.SetValue("HotKey", hotkey, RegistryValueKind.DWord);
             }
 

@@ -770,7 +770,7 @@ namespace keys2xinput_gui
             IniHelpers.SetUInt32Ini(ref inidata, "settings", "emulate", 0, false);
 
             // Mode 2 Change
-            IniHelpers.SetUInt32Ini(ref inidata, "settings", "gui_type", 2, false);
+            IniHelpers.SetUInt32Ini(ref inidata, "settings", "gui_type", (uint)GUI_TYPE.FORTNITE_ADVANCED, false);
 
             // Return Ini String
             return inidata.ToString();
