@@ -187,9 +187,9 @@ namespace keys2xinput_gui
         rectTitle.Width -= rectTitle.X;
         // At width 322 this leaves 322 - 8 - 38 = 276 for the title.
         rectTitle.Width -= this.bt_close.Width + 8;
-        SolidBrush broadValue = new SolidBrush( col_titleText );
-        e.Graphics.DrawString( this.Text , this.TitleFont , broadValue , rectTitle , drawFormatT );
-        broadValue.Dispose();
+        SolidBrush brush = new SolidBrush( col_titleText );
+        e.Graphics.DrawString( this.Text , this.TitleFont , brush , rectTitle , drawFormatT );
+        brush.Dispose();
         drawFormatT.Dispose();
       }
 
@@ -209,9 +209,9 @@ namespace keys2xinput_gui
       e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
       //Workaround KISS: Draw BG
-      SolidBrush broadValue = new SolidBrush( ( sender as Panel ).BackColor );
-      e.Graphics.FillRectangle( broadValue , ( sender as Panel ).ClientRectangle );
-      broadValue.Dispose();
+      SolidBrush brush = new SolidBrush( ( sender as Panel ).BackColor );
+      e.Graphics.FillRectangle( brush , ( sender as Panel ).ClientRectangle );
+      brush.Dispose();
 
       // Starting at -3 puts the path's top edge outside the panel, so only the sides and rounded
       // bottom show and join the title frame above.

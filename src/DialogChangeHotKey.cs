@@ -78,12 +78,12 @@ namespace keys2xinput_gui {
     private void updateTextHotKey() {
       // Modifiers are listed in a fixed order before the quoted key name, for example "CTRL +
       // SHIFT + 'A'".
-      var del = "";
-      if (this.ts_alt.Checked) { del += "ALT + "; }
-      if (this.ts_ctrl.Checked) { del += "CTRL + "; }
-      if (this.ts_shift.Checked) { del += "SHIFT + "; }
-      del += "'" + K2XCommon.GetKeyDescription((byte) this.hotkey) + "'";
-      this.lb_complete_hotkey.Text = del;
+      var hotkeyText = "";
+      if (this.ts_alt.Checked) { hotkeyText += "ALT + "; }
+      if (this.ts_ctrl.Checked) { hotkeyText += "CTRL + "; }
+      if (this.ts_shift.Checked) { hotkeyText += "SHIFT + "; }
+      hotkeyText += "'" + K2XCommon.GetKeyDescription((byte) this.hotkey) + "'";
+      this.lb_complete_hotkey.Text = hotkeyText;
     }
 
     private void bt_hotkey_Click(System.Object sender, EventArgs e) {

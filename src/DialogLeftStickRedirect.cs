@@ -310,11 +310,11 @@ namespace keys2xinput_gui
         /// The out values are the committed fields, so after Cancel they equal what SetValues
         /// supplied.
         /// </summary>
-        public void GetValues(ref UInt32 i_key, ref UInt32 i_key2, ref UInt32 t_key, ref UInt32 t_key2,
+        public void GetValues(ref UInt32 h_key, ref UInt32 h_key2, ref UInt32 t_key, ref UInt32 t_key2,
                           ref UInt32 r_left, ref UInt32 r_right, ref UInt32 r_up, ref UInt32 r_down)
         {
-            i_key = hold_key;
-            i_key2 = hold_key2;
+            h_key = hold_key;
+            h_key2 = hold_key2;
             t_key = toggle_key;
             t_key2 = toggle_key2;
             r_left = remap_left;

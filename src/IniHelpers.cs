@@ -141,24 +141,24 @@ namespace keys2xinput_gui
             // stretched so the point lands on the edge of a square gate. For example, at 30
             // degrees with max 100, the circle gives x 50, y 86.6, while the square gives radius
             // 100/cos30 = 115.47, so x 57.7, y 100.
-            double strafes = max, angleRad = angle * Math.PI / 180;
+            double radius = max, angleRad = angle * Math.PI / 180;
             if (!circle)
             {
                 // Each branch divides by the component that dominates in its 90-degree sector, so
                 // the divisor never reaches zero. The signs keep the radius positive in the lower
                 // and left sectors, where cos or sin is negative.
                 if (angle > 315 || angle <= 45)
-                    strafes = max / Math.Cos(angleRad);
+                    radius = max / Math.Cos(angleRad);
                 else if (angle <= 135)
-                    strafes = max / Math.Sin(angleRad);
+                    radius = max / Math.Sin(angleRad);
                 else if (angle <= 225)
-                    strafes = -max / Math.Cos(angleRad);
+                    radius = -max / Math.Cos(angleRad);
                 else
-                    strafes = -max / Math.Sin(angleRad);
+                    radius = -max / Math.Sin(angleRad);
             }
 
-            x = (float)(strafes * Math.Sin(angleRad) * speed / 100);
-            y = (float)(strafes * Math.Cos(angleRad) * speed / 100);
+            x = (float)(radius * Math.Sin(angleRad) * speed / 100);
+            y = (float)(radius * Math.Cos(angleRad) * speed / 100);
         }
 
         /// <summary>
@@ -624,33 +624,33 @@ namespace keys2xinput_gui
                     return false;
             }
 
-            left_enabled = GetUInt32Ini(ref ini_data, "right_thumb_stick", "enabled", 0);
+            uint right_enabled = GetUInt32Ini(ref ini_data, "right_thumb_stick", "enabled", 0);
 
-            if (left_enabled != 0)
+            if (right_enabled != 0)
                 return false;
 
-            uint guiSelect = GetUInt32Ini(ref ini_data, "settings", "hook_method", 0);
+            uint value = GetUInt32Ini(ref ini_data, "settings", "hook_method", 0);
 
-            if (guiSelect != 0)
+            if (value != 0)
                 return false;
 
-            // The default passed here is guiSelect, which is already 0 at this point, so a missing
+            // The default passed here is the hook_method value, which is already 0 at this point, so a missing
             // key counts as 0.
-            guiSelect = GetUInt32Ini(ref ini_data, "settings", "hook_method_mouse", guiSelect);
+            value = GetUInt32Ini(ref ini_data, "settings", "hook_method_mouse", value);
 
-            if (guiSelect != 0)
+            if (value != 0)
                 return false;
 
             if (!bIgnorePriority)
             {
-                guiSelect = GetUInt32Ini(ref ini_data, "settings", "process_priority_class", 0);
+                value = GetUInt32Ini(ref ini_data, "settings", "process_priority_class", 0);
 
-                if (guiSelect != (uint)System.Diagnostics.ProcessPriorityClass.Normal)
+                if (value != (uint)System.Diagnostics.ProcessPriorityClass.Normal)
                     return false;
 
-                guiSelect = GetUInt32Ini(ref ini_data, "settings", "thread_priority", 0);
+                value = GetUInt32Ini(ref ini_data, "settings", "thread_priority", 0);
 
-                if (guiSelect != (uint)System.Diagnostics.ThreadPriorityLevel.Normal)
+                if (value != (uint)System.Diagnostics.ThreadPriorityLevel.Normal)
                     return false;
             }
 
@@ -664,131 +664,131 @@ namespace keys2xinput_gui
         /// </summary>
         public static bool GetIniGUIType__is_fortnite_simple(ref IniParser.Model.IniData ini_data, bool bIgnorePriority=false)
         {
-            uint leftEnabled = GetUInt32Ini(ref ini_data, "left_thumb_stick", "enabled", 0);
+            uint value = GetUInt32Ini(ref ini_data, "left_thumb_stick", "enabled", 0);
 
-            if (leftEnabled == 0)
+            if (value == 0)
                 return false;
 
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key", 0);
-            if (leftEnabled != 0)
+            value = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key", 0);
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key2", 0);
-            if (leftEnabled != 0)
+            value = GetUInt32Ini(ref ini_data, "left_thumb_stick", "mod_select_key2", 0);
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "left_thumb_stick", "socd", 0);
-            if (leftEnabled != 1)
+            value = GetUInt32Ini(ref ini_data, "left_thumb_stick", "socd", 0);
+            if (value != 1)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "left_thumb_stick", "circle", 0);
-            if (leftEnabled != 1)
+            value = GetUInt32Ini(ref ini_data, "left_thumb_stick", "circle", 0);
+            if (value != 1)
                 return false;
 
             if (!IsStickConfigWithinLimitsForGUIType(ref ini_data, (int)GUI_TYPE.FORTNITE_BASIC, true, false))
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "right_thumb_stick", "enabled", 0);
+            value = GetUInt32Ini(ref ini_data, "right_thumb_stick", "enabled", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "dpad", "enabled", 0);
+            value = GetUInt32Ini(ref ini_data, "dpad", "enabled", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "left_trigger", "enabled", 0);
+            value = GetUInt32Ini(ref ini_data, "left_trigger", "enabled", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "right_trigger", "enabled", 0);
+            value = GetUInt32Ini(ref ini_data, "right_trigger", "enabled", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
             string selectString;
             for (int i = 0; i < k2x_ini_button_names.Length; i++)
             {
                 selectString = "key_button_" + k2x_ini_button_names[i];
-                leftEnabled = GetUInt32Ini(ref ini_data, "buttons", selectString, 0);
+                value = GetUInt32Ini(ref ini_data, "buttons", selectString, 0);
 
-                if (leftEnabled != 0)
+                if (value != 0)
                     return false;
 
                 selectString = "key2_button_" + k2x_ini_button_names[i];
-                leftEnabled = GetUInt32Ini(ref ini_data, "buttons", selectString, 0);
+                value = GetUInt32Ini(ref ini_data, "buttons", selectString, 0);
 
-                if (leftEnabled != 0)
+                if (value != 0)
                     return false;
             }
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "settings", "hook_method", 0);
+            value = GetUInt32Ini(ref ini_data, "settings", "hook_method", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "settings", "hook_method_mouse", leftEnabled);
+            value = GetUInt32Ini(ref ini_data, "settings", "hook_method_mouse", value);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "qol_mouse", "confine_mouse_key", 0);
+            value = GetUInt32Ini(ref ini_data, "qol_mouse", "confine_mouse_key", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
 
             if (!bIgnorePriority)
             {
-                leftEnabled = GetUInt32Ini(ref ini_data, "settings", "process_priority_class", 0);
+                value = GetUInt32Ini(ref ini_data, "settings", "process_priority_class", 0);
 
-                if (leftEnabled != (uint)System.Diagnostics.ProcessPriorityClass.Normal)
+                if (value != (uint)System.Diagnostics.ProcessPriorityClass.Normal)
                     return false;
 
-                leftEnabled = GetUInt32Ini(ref ini_data, "settings", "thread_priority", 0);
+                value = GetUInt32Ini(ref ini_data, "settings", "thread_priority", 0);
 
-                if (leftEnabled != (uint)System.Diagnostics.ThreadPriorityLevel.Normal)
+                if (value != (uint)System.Diagnostics.ThreadPriorityLevel.Normal)
                     return false;
             }
 
             // This key defaults to 1, so a file that never set it still passes. Only an explicit 0
             // fails.
-            leftEnabled = GetUInt32Ini(ref ini_data, "qol_fortnite", "bus_jump_fix", 1);
+            value = GetUInt32Ini(ref ini_data, "qol_fortnite", "bus_jump_fix", 1);
 
-            if (leftEnabled == 0)
+            if (value == 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "qol_foreground_window", "auto_confine_gamepad", 0);
+            value = GetUInt32Ini(ref ini_data, "qol_foreground_window", "auto_confine_gamepad", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "qol_foreground_window", "auto_confine_mouse", 0);
+            value = GetUInt32Ini(ref ini_data, "qol_foreground_window", "auto_confine_mouse", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "leftstick_redirect", "hold_key", 0);
+            value = GetUInt32Ini(ref ini_data, "leftstick_redirect", "hold_key", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "leftstick_redirect", "hold_key2", 0);
+            value = GetUInt32Ini(ref ini_data, "leftstick_redirect", "hold_key2", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "leftstick_redirect", "toggle_key", 0);
+            value = GetUInt32Ini(ref ini_data, "leftstick_redirect", "toggle_key", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
-            leftEnabled = GetUInt32Ini(ref ini_data, "leftstick_redirect", "toggle_key2", 0);
+            value = GetUInt32Ini(ref ini_data, "leftstick_redirect", "toggle_key2", 0);
 
-            if (leftEnabled != 0)
+            if (value != 0)
                 return false;
 
             return true;
@@ -973,15 +973,15 @@ namespace keys2xinput_gui
             ThumbStick ts = new ThumbStick();
             LoadThumbStick(ref ini_data, ref ts, true, false);
             
-            float ds4DiagUpperMax = THUMB_X360_CIRCLE_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
-            float x360DiagUpperMax = THUMB_DS4_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
+            float x360DiagUpperMax = THUMB_X360_CIRCLE_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
+            float ds4DiagUpperMax = THUMB_DS4_slider_minmax[(int)GUI_TYPE.FORTNITE_BASIC, 0, 1];
 
             if (new_emulate_type == 0)
             {
                 // xbox
-                if (ts.right_up == x360DiagUpperMax || ts.right_up > ds4DiagUpperMax)
+                if (ts.right_up == ds4DiagUpperMax || ts.right_up > x360DiagUpperMax)
                 {
-                    ts.right_up = ds4DiagUpperMax;
+                    ts.right_up = x360DiagUpperMax;
                 }
                 else
                 {
@@ -991,9 +991,9 @@ namespace keys2xinput_gui
             else
             {
                 // dualshock 4
-                if (ts.right_up == ds4DiagUpperMax || ts.right_up > x360DiagUpperMax)
+                if (ts.right_up == x360DiagUpperMax || ts.right_up > ds4DiagUpperMax)
                 {
-                    ts.right_up = x360DiagUpperMax;
+                    ts.right_up = ds4DiagUpperMax;
                 }
                 else
                 {
@@ -1136,15 +1136,15 @@ namespace keys2xinput_gui
         /// </summary>
         public static int GetBlockKeys(ref IniParser.Model.IniData ini_data)
         {
-            uint left_bool_until_last = GetUInt32Ini(ref ini_data, "left_thumb_stick", "left_key_block", 1);
-                 left_bool_until_last += GetUInt32Ini(ref ini_data, "left_thumb_stick", "right_key_block", 1);
-                 left_bool_until_last += GetUInt32Ini(ref ini_data, "left_thumb_stick", "up_key_block", 1);
-                 left_bool_until_last += GetUInt32Ini(ref ini_data, "left_thumb_stick", "down_key_block", 1);
+            uint blocked_keys = GetUInt32Ini(ref ini_data, "left_thumb_stick", "left_key_block", 1);
+                 blocked_keys += GetUInt32Ini(ref ini_data, "left_thumb_stick", "right_key_block", 1);
+                 blocked_keys += GetUInt32Ini(ref ini_data, "left_thumb_stick", "up_key_block", 1);
+                 blocked_keys += GetUInt32Ini(ref ini_data, "left_thumb_stick", "down_key_block", 1);
 
-            if (left_bool_until_last == 0)
+            if (blocked_keys == 0)
                 return 0;
 
-            if (left_bool_until_last == 4)
+            if (blocked_keys == 4)
                 return 1;
 
             //else 2, default

@@ -44,7 +44,7 @@ namespace keys2xinput_gui
 		public const string K2X_CORE_APP_NAME = "keys2xinput_core.exe";
 		public const string K2X_REGISTRY_KEY = @"SOFTWARE\Keys2XInput";
 		public const string K2X_REGISTRY_LANGUAGE = "Language";
-		public const string depricated_K2X_REGISTRY_UUID = "ID";
+		public const string deprecated_K2X_REGISTRY_UUID = "ID";
 		public const string K2X_REGISTRY_CONFIG_VALUE = "CurrentConfiguration";
 		public const string K2X_REGISTRY_ADMIN_VALUE = "StartAsAdministrator";
 		public const string K2X_REGISTRY_GUI_AUTO_UPDATE = "AutoUpdate";

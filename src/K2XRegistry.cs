@@ -192,45 +192,43 @@ namespace keys2xinput_gui
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetAutoUpdate(bool bAutoUpdate)
         {
-            // Despite the variable name, this writes to the Keys2XInput key, not the publisher
-            // key.
-            RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
-            if (rk_publisher != null)
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
+            if (rk != null)
             {
-                rk_publisher.SetValue("AutoUpdate", bAutoUpdate ? 1 : 0, RegistryValueKind.DWord);
-                rk_publisher.Close();
+                rk.SetValue("AutoUpdate", bAutoUpdate ? 1 : 0, RegistryValueKind.DWord);
+                rk.Close();
             }
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetLastUpdateCheck(long lastUpdateCheck)
         {
-            RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
-            if (rk_publisher != null)
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
+            if (rk != null)
             {
-                rk_publisher.SetValue("LastUpdateCheck", lastUpdateCheck, RegistryValueKind.QWord);
-                rk_publisher.Close();
+                rk.SetValue("LastUpdateCheck", lastUpdateCheck, RegistryValueKind.QWord);
+                rk.Close();
             }
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetUpdateInterval(long updateInterval)
         {
-            RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
-            if (rk_publisher != null)
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
+            if (rk != null)
             {
-                rk_publisher.SetValue("UpdateInterval", updateInterval, RegistryValueKind.QWord);
-                rk_publisher.Close();
+                rk.SetValue("UpdateInterval", updateInterval, RegistryValueKind.QWord);
+                rk.Close();
             }
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetUpdateUinstVersion(string uinst_version)
         {
-            RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
-            if (rk_publisher != null)
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
+            if (rk != null)
             {
-                rk_publisher.SetValue("UpdateUinstVersion", uinst_version, RegistryValueKind.String);
-                rk_publisher.Close();
+                rk.SetValue("UpdateUinstVersion", uinst_version, RegistryValueKind.String);
+                rk.Close();
             }
         }
 
@@ -292,12 +290,12 @@ namespace keys2xinput_gui
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetHotKeyValues(int hotkeyMod, int hotkey)
         {
-            RegistryKey rk_publisher = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
-            if (rk_publisher != null)
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Keys2XInput");
+            if (rk != null)
             {
-                rk_publisher.SetValue("HotKeyMod", hotkeyMod, RegistryValueKind.DWord);
-                rk_publisher.SetValue("HotKey", hotkey, RegistryValueKind.DWord);
-                rk_publisher.Close();
+                rk.SetValue("HotKeyMod", hotkeyMod, RegistryValueKind.DWord);
+                rk.SetValue("HotKey", hotkey, RegistryValueKind.DWord);
+                rk.Close();
             }
         }
 

@@ -136,10 +136,7 @@ namespace keys2xinput_gui
             return bHasChanges;
         }
 
-        /// <summary>
-        /// This handler is wired to the Undo button.
-        /// </summary>
-        protected void bt_cancel_Click(object sender, EventArgs e)
+        protected void bt_undo_Click(object sender, EventArgs e)
         {
             MForm.SettingsCancelChange();
         }
@@ -206,7 +203,7 @@ namespace keys2xinput_gui
             this.bt_undo.Text = "Undo";
             this.bt_undo.Cursor = Cursors.Hand;
             this.bt_undo.UseVisualStyleBackColor = false;
-            this.bt_undo.Click += new System.EventHandler(this.bt_cancel_Click);
+            this.bt_undo.Click += new System.EventHandler(this.bt_undo_Click);
 
             // Settings tab root
             //

@@ -209,17 +209,17 @@ namespace keys2xinput_gui
 
         public override void ReSetUIFields()
         {
-            // An emulate value of 0 (also the default when the key is absent) counts as DS4 mode
-            // below.
+            // An emulate value of 0 (also the default when the key is absent) counts as Xbox 360
+            // mode below.
             UInt32 emulation_type = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "emulate", 0);
 
-            bool ds4_pad = (emulation_type == 0); // ds4 mode setting
+            bool x360_pad = (emulation_type == 0);
 
             // The handler is detached while Checked is set, because it calls ReSetUIFields, which
             // would otherwise run again from inside itself.
             ts_show_x360_desc.CheckedChanged -= ts_show_desc_CheckedChanged; // do not launch updates...
             if (!bKeepDescSwitch) // the switch's own handler keeps the user's choice
-                ts_show_x360_desc.Checked = ds4_pad;
+                ts_show_x360_desc.Checked = x360_pad;
             ts_show_x360_desc.CheckedChanged += ts_show_desc_CheckedChanged;
 
             // Tags and texts are reloaded before the labels and visibility are set below.
@@ -233,12 +233,12 @@ namespace keys2xinput_gui
                 int id = k2x_visual_order_button[i];
 
                 this.labels[(int)id].Text = ts_show_x360_desc.Checked ? IniHelpers.k2x_x360_button_names[id] : IniHelpers.k2x_ds4_button_names[id];
-                // In DS4 mode the last two visual slots (i = 10, 11) are hidden along with their
+                // In Xbox 360 mode the last two visual slots (i = 10, 11) are hidden along with their
                 // key and unbind buttons.
-                this.labels[(int)id].Visible = (i < 10) || (ds4_pad==false);
-                this.buttons[(int)id].Visible = (i < 10) || (ds4_pad==false);
-                this.buttons[(int)id+12].Visible = (i < 10) || (ds4_pad==false);
-                this.buttons_unbind[(int)id].Visible = (i < 10) || (ds4_pad==false);
+                this.labels[(int)id].Visible = (i < 10) || (x360_pad==false);
+                this.buttons[(int)id].Visible = (i < 10) || (x360_pad==false);
+                this.buttons[(int)id+12].Visible = (i < 10) || (x360_pad==false);
+                this.buttons_unbind[(int)id].Visible = (i < 10) || (x360_pad==false);
             }
         }
 

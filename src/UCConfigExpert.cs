@@ -28,7 +28,7 @@ namespace keys2xinput_gui
         }
 
         // Usercontrol Load
-        private void UCAdvanced_Load(object sender, EventArgs e)
+        private void UCConfigExpert_Load(object sender, EventArgs e)
         {
 
         }
@@ -260,7 +260,7 @@ namespace keys2xinput_gui
             this.Controls.Add(this.bt_keycode);
             this.Controls.Add(this.tb_config);
             this.Name = "UCConfigExpert";
-            this.Load += new System.EventHandler(this.UCAdvanced_Load);
+            this.Load += new System.EventHandler(this.UCConfigExpert_Load);
             this.Controls.SetChildIndex(this.tb_config, 0);
             this.Controls.SetChildIndex(this.bt_keycode, 0);
             this.Controls.SetChildIndex(this.lb_keycode, 0);

@@ -220,9 +220,9 @@ namespace keys2xinput_gui
 
             // Offset from the 8.25 base size: a custom size of 10.25 gives +2, so the binds button
             // becomes 11.25.
-            float fontShrinkage = MForm.customFontSize - 8.25f;
+            float fontSizeGap = MForm.customFontSize - 8.25f;
 
-            bt_binds.Font = new Font(rd_default.Font.FontFamily, DEFAULT_FONT_SIZE_BINDS_BUTTON + fontShrinkage, rd_default.Font.Style, rd_default.Font.Unit, (byte)0);
+            bt_binds.Font = new Font(rd_default.Font.FontFamily, DEFAULT_FONT_SIZE_BINDS_BUTTON + fontSizeGap, rd_default.Font.Style, rd_default.Font.Unit, (byte)0);
         }
 
         public override void SetLanguageMode()
@@ -337,15 +337,15 @@ namespace keys2xinput_gui
 
             float diag_up_min = slider_minmax[(int)gui_type, 0, 0];
             float diag_up_max = slider_minmax[(int)gui_type, 0, 1];
-            float strakes_diag_down_min = slider_minmax[(int)gui_type, 1, 0];
-            float strakes_diag_down_max = slider_minmax[(int)gui_type, 1, 1];
+            float strafes_min = slider_minmax[(int)gui_type, 1, 0];
+            float strafes_max = slider_minmax[(int)gui_type, 1, 1];
             float diag_down_min = slider_minmax[(int)gui_type, 2, 0];
             float diag_down_max = slider_minmax[(int)gui_type, 2, 1];
 
             sl_diag_up.Minimum = (decimal)(diag_up_min * 100.0f);
             sl_diag_up.Maximum = (decimal)(diag_up_max * 100.0f);
-            sl_strafes.Minimum = (decimal)(strakes_diag_down_min * 100.0f);
-            sl_strafes.Maximum = (decimal)(strakes_diag_down_max * 100.0f);
+            sl_strafes.Minimum = (decimal)(strafes_min * 100.0f);
+            sl_strafes.Maximum = (decimal)(strafes_max * 100.0f);
             sl_diag_down.Minimum = (decimal)(diag_down_min * 100.0f);
             sl_diag_down.Maximum = (decimal)(diag_down_max * 100.0f);
 
@@ -665,24 +665,24 @@ namespace keys2xinput_gui
         }
         private void ConfigureEnabledState()
         {
-            bool visible = !(ts_enabled.Checked);
-            pn_thumbstick.Visible                       = !visible;
-            gb_binds.Visible                            = !visible;
-            bt_binds.Visible                            = !visible;
+            bool disabled = !(ts_enabled.Checked);
+            pn_thumbstick.Visible                       = !disabled;
+            gb_binds.Visible                            = !disabled;
+            bt_binds.Visible                            = !disabled;
 
             // The layer tabs only appear when the stick is enabled and the modifier is on.
-            rd_modifier.Visible                         = (visible == false && ts_enable_modifier.Checked);
-            rd_default.Visible                          = (visible == false && ts_enable_modifier.Checked);
+            rd_modifier.Visible                         = (disabled == false && ts_enable_modifier.Checked);
+            rd_default.Visible                          = (disabled == false && ts_enable_modifier.Checked);
 
-            pn_angles.Visible                           = !visible;
+            pn_angles.Visible                           = !disabled;
             // Fortnite basic mode hides Gate tickbox
             uint read_value = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "gui_type", (uint)GUI_TYPE.CONFIG_SIMPLE);
             GUI_TYPE gui_type = (read_value < (uint)GUI_TYPE.NUM_GUI_TYPES) ? (GUI_TYPE)read_value : GUI_TYPE.CONFIG_SIMPLE;
-            lb_gate.Visible                             = (visible == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
-            lb_gate_square.Visible                      = (visible == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
-            lb_gate_circle.Visible                      = (visible == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
-            lb_info_gate_type.Visible                   = (visible == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
-            ts_circle.Visible                           = (visible == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
+            lb_gate.Visible                             = (disabled == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
+            lb_gate_square.Visible                      = (disabled == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
+            lb_gate_circle.Visible                      = (disabled == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
+            lb_info_gate_type.Visible                   = (disabled == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
+            ts_circle.Visible                           = (disabled == false && gui_type != GUI_TYPE.FORTNITE_BASIC);
 
             ts_modifier_toggle.Visible                  = ts_enable_modifier.Checked;
             lb_modifier_toggle.Visible                  = ts_enable_modifier.Checked;

@@ -61,9 +61,9 @@ namespace news_items {
         /// </summary>
         public bool Enter() {
 
-            bool metl = false;
-            Monitor.Enter( this, ref metl );
-            return metl;
+            bool lockTaken = false;
+            Monitor.Enter( this, ref lockTaken );
+            return lockTaken;
         }
 
         public void Leave() {
@@ -186,16 +186,16 @@ namespace news_items {
             int unread      = 0;
             bool unreadForced= false;
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Load from file
                 string newsFilePathFile = GetNewsPathFile();
                 if( File.Exists( newsFilePathFile ) ) {
 
-                    Byte[] utf16jsonByteArray = File. ReadAllBytes( newsFilePathFile ) ;
-                    Utf8JsonReader reader = new Utf8JsonReader( utf16jsonByteArray );
+                    Byte[] jsonBytes = File. ReadAllBytes( newsFilePathFile ) ;
+                    Utf8JsonReader reader = new Utf8JsonReader( jsonBytes );
                     // A missing file keeps the current in-memory lists. A corrupt file ends in
                     // Clear(), which deletes it.
                     newsFile = JsonSerializer. Deserialize<NewsFile>( ref reader )!;
@@ -230,7 +230,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
             // --
@@ -244,9 +244,9 @@ namespace news_items {
         /// </summary>
         public bool HasEventRequestNewNews() {
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Step trough events
                 for( int i = 0; i < newsFile.events.Count; i++ ) {
@@ -258,7 +258,7 @@ namespace news_items {
 
             } catch( Exception ) {
             } finally {
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
 
@@ -283,9 +283,9 @@ namespace news_items {
             int unread      = 0;
             bool unreadForced= false;
         
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 NewsEvent newsEventItem = new();
                 newsEventItem.c = c;
@@ -332,7 +332,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
             // --
@@ -353,9 +353,9 @@ namespace news_items {
             // server's frequency as the new interval in hours, clamped to 0..720.
             newsUpdate.RegistryUpdate(resp1000.frequency);  // First !!!
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Items
                 // Remove from news.json if not on list:
@@ -442,7 +442,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
             // --
@@ -458,9 +458,9 @@ namespace news_items {
             int unread      = 0;
             bool unreadForced= false;
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
 
                 // Items that fail the signature check are skipped and logged, and never stored.
@@ -506,7 +506,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
             // --
@@ -518,9 +518,9 @@ namespace news_items {
         // cmd=1005
         public void CMD_1005_Completed( NewsEvent OriginalEventItem ) {
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Remove original event item
                 DeleteEventItem( OriginalEventItem );
@@ -536,7 +536,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
         }
@@ -544,9 +544,9 @@ namespace news_items {
         // cmd=1006
         public void CMD_1006_Completed( NewsEvent OriginalEventItem ) {
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Remove original event item
                 DeleteEventItem( OriginalEventItem );
@@ -563,7 +563,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
         }
@@ -571,9 +571,9 @@ namespace news_items {
         // no cmd
         public void CMD_Error_Remove( NewsEvent OriginalEventItem ) {
 
-            bool metl = false;
+            bool lockTaken = false;
             try {
-                Monitor.Enter( this, ref metl );
+                Monitor.Enter( this, ref lockTaken );
 
                 // Remove original event item
                 DeleteEventItem( OriginalEventItem );
@@ -590,7 +590,7 @@ namespace news_items {
 
             } finally {
 
-                if( metl )
+                if( lockTaken )
                     Monitor.Exit( this );
             }
         }
