@@ -70,9 +70,9 @@ namespace keys2xinput_gui {
       this.Text = this.MForm.K2XLang.DialogHotKeyText.lb_title;
       
       this.bt_cancel.Text = this.MForm.K2XLang.genericText.Cancel;
-      this.bt_cancel.RightToLeft = (RightToLeft)(this.MForm.K2XLang.RTL ? 1 : 0);
+      this.bt_cancel.RightToLeft = this.MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
       this.bt_save.Text = this.MForm.K2XLang.genericText.Save;
-      this.bt_save.RightToLeft = (RightToLeft)(this.MForm.K2XLang.RTL ? 1 : 0);
+      this.bt_save.RightToLeft = this.MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
     }
 
     private void updateTextHotKey() {

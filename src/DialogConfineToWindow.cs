@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static gui_controls.RoundButton;
 
 namespace keys2xinput_gui
 {

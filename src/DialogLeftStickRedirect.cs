@@ -353,7 +353,7 @@ namespace keys2xinput_gui
         /// </summary>
         private void bt_hold_key_unbind_Click(object sender, EventArgs e)
         {
-            (bt_hold_key).Text = "...";
+            bt_hold_key.Text = "...";
             // Tags must stay boxed UInt32, so the literal is cast.
             bt_hold_key.Tag = (UInt32)0;
             bt_hold_key2.Text = "...";

@@ -168,11 +168,11 @@ namespace keys2xinput_gui
         /// </summary>
         public static void TransformFromV1(short strafes, short diagUp, short diagDown, out float f_strafes, out float f_diagUp, out float f_diagDown)
         {
-            f_strafes = 90f - (float)(Math.Atan2((short)strafes, (double)short.MaxValue) * (180.0d / Math.PI));
-            f_diagUp = 90f - (float)(Math.Atan2((short)diagUp, (double)short.MaxValue) * (180.0d / Math.PI));
+            f_strafes = 90f - (float)(Math.Atan2(strafes, short.MaxValue) * (180.0d / Math.PI));
+            f_diagUp = 90f - (float)(Math.Atan2(diagUp, short.MaxValue) * (180.0d / Math.PI));
             // The plus sign mirrors the down diagonal below the horizontal, where strafes and
             // diagUp sit above it.
-            f_diagDown = 90f + (float)(Math.Atan2((short)diagDown, (double)short.MaxValue) * (180.0d / Math.PI));
+            f_diagDown = 90f + (float)(Math.Atan2(diagDown, short.MaxValue) * (180.0d / Math.PI));
 
         }
 

@@ -135,8 +135,7 @@ namespace keys2xinput_gui
 
 			public static COPYDATASTRUCT CreateForString(int dwData, string value)
 			{
-				COPYDATASTRUCT cds;
-				cds = new COPYDATASTRUCT();
+				COPYDATASTRUCT cds = new COPYDATASTRUCT();
 				cds.dwData = (IntPtr)dwData;
 				cds.lpData = Marshal.StringToCoTaskMemUni(value);
 				// The byte count includes the UTF-16 terminator; "ab" gives (2 + 1) * 2 = 6 bytes.

@@ -34,8 +34,8 @@ namespace keys2xinput_gui
 
             this.ts_enabled.checkedKnobColor = Color.Coral;
 
-            bt_left_trigger_unbind.Tag = new List<Button> { (Button)bt_left_trigger, (Button)bt_left2_trigger };
-            bt_right_trigger_unbind.Tag = new List<Button> { (Button)bt_right_trigger, (Button)bt_right2_trigger };
+            bt_left_trigger_unbind.Tag = new List<Button> { bt_left_trigger, bt_left2_trigger };
+            bt_right_trigger_unbind.Tag = new List<Button> { bt_right_trigger, bt_right2_trigger };
 
             int X = 0;
             int Y = 56;
@@ -48,54 +48,54 @@ namespace keys2xinput_gui
 
                 // Controls are stored by id, not by slot, so later code can address them by button
                 // id whatever their screen position.
-                this.labels[(int)id] = new System.Windows.Forms.Label();
-                this.labels[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.labels[(int)id].AutoSize = false;
-                this.labels[(int)id].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-                this.labels[(int)id].Size = this.lb_left_trigger.Size;
+                this.labels[id] = new System.Windows.Forms.Label();
+                this.labels[id].Location = new System.Drawing.Point(X, Y);
+                this.labels[id].AutoSize = false;
+                this.labels[id].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+                this.labels[id].Size = this.lb_left_trigger.Size;
 
-                this.pn_buttons.Controls.Add(this.labels[(int)id]);
+                this.pn_buttons.Controls.Add(this.labels[id]);
 
-                X += (int)this.labels[(int)id].Width;
+                X += this.labels[id].Width;
 
-                this.buttons[(int)id] = new RoundButton();
-                this.buttons[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.buttons[(int)id].Size = this.bt_left_trigger.Size;
-                this.buttons[(int)id].Click += new System.EventHandler(this.bt_edit_key_Click);
-                this.buttons[(int)id].Cursor = Cursors.Hand;
-                this.buttons[(int)id].Font = this.bt_left_trigger.Font;
+                this.buttons[id] = new RoundButton();
+                this.buttons[id].Location = new System.Drawing.Point(X, Y);
+                this.buttons[id].Size = this.bt_left_trigger.Size;
+                this.buttons[id].Click += new System.EventHandler(this.bt_edit_key_Click);
+                this.buttons[id].Cursor = Cursors.Hand;
+                this.buttons[id].Font = this.bt_left_trigger.Font;
 
-                this.pn_buttons.Controls.Add(this.buttons[(int)id]);
+                this.pn_buttons.Controls.Add(this.buttons[id]);
 
-                X += (int)this.buttons[(int)id].Width;
+                X += this.buttons[id].Width;
 
                 // The second-key button for id sits 12 entries after the first.
-                this.buttons[(int)id + 12] = new RoundButton();
-                this.buttons[(int)id + 12].Location = new System.Drawing.Point(X, Y);
-                this.buttons[(int)id + 12].Size = this.bt_left2_trigger.Size;
-                this.buttons[(int)id + 12].Click += new System.EventHandler(this.bt_edit_key_Click);
-                this.buttons[(int)id + 12].Cursor = Cursors.Hand;
-                this.buttons[(int)id + 12].Font = this.bt_left2_trigger.Font;
+                this.buttons[id + 12] = new RoundButton();
+                this.buttons[id + 12].Location = new System.Drawing.Point(X, Y);
+                this.buttons[id + 12].Size = this.bt_left2_trigger.Size;
+                this.buttons[id + 12].Click += new System.EventHandler(this.bt_edit_key_Click);
+                this.buttons[id + 12].Cursor = Cursors.Hand;
+                this.buttons[id + 12].Font = this.bt_left2_trigger.Font;
 
-                this.pn_buttons.Controls.Add(this.buttons[(int)id + 12]);
+                this.pn_buttons.Controls.Add(this.buttons[id + 12]);
 
-                X += (int)this.buttons[(int)id + 12].Width;
+                X += this.buttons[id + 12].Width;
 
-                this.buttons_unbind[(int)id] = new RoundButton();
-                this.buttons_unbind[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.buttons_unbind[(int)id].Size = this.bt_left_trigger_unbind.Size;
-                this.buttons_unbind[(int)id].Click += new System.EventHandler(bt_key_unbind_Click);
-                this.buttons_unbind[(int)id].Tag = this.buttons[(int)id];
+                this.buttons_unbind[id] = new RoundButton();
+                this.buttons_unbind[id].Location = new System.Drawing.Point(X, Y);
+                this.buttons_unbind[id].Size = this.bt_left_trigger_unbind.Size;
+                this.buttons_unbind[id].Click += new System.EventHandler(bt_key_unbind_Click);
+                this.buttons_unbind[id].Tag = this.buttons[id];
 
-                this.buttons_unbind[(int)id].Text = "X";
-                this.buttons_unbind[(int)id].ForeColor = Color.Red;
-                this.buttons_unbind[(int)id].Cursor = Cursors.Hand;
+                this.buttons_unbind[id].Text = "X";
+                this.buttons_unbind[id].ForeColor = Color.Red;
+                this.buttons_unbind[id].Cursor = Cursors.Hand;
 
                 // The unbind button's Tag lists both key buttons of its row, and
                 // bt_key_unbind_Click reads this List<Button>. It is the value left in Tag.
-                this.buttons_unbind[(int)id].Tag = new List<Button> { (Button)this.buttons[(int)id], (Button)this.buttons[(int)id + 12] };
+                this.buttons_unbind[id].Tag = new List<Button> { this.buttons[id], this.buttons[id + 12] };
 
-                this.pn_buttons.Controls.Add(this.buttons_unbind[(int)id]);
+                this.pn_buttons.Controls.Add(this.buttons_unbind[id]);
 
                 // right
                 i++;
@@ -104,51 +104,51 @@ namespace keys2xinput_gui
                 // aligned with the trigger row.
                 X = lb_right_trigger.Location.X;
 
-                this.labels[(int)id] = new System.Windows.Forms.Label();
-                this.labels[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.labels[(int)id].AutoSize = false;
-                this.labels[(int)id].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-                this.labels[(int)id].Size = this.lb_right_trigger.Size;
+                this.labels[id] = new System.Windows.Forms.Label();
+                this.labels[id].Location = new System.Drawing.Point(X, Y);
+                this.labels[id].AutoSize = false;
+                this.labels[id].TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+                this.labels[id].Size = this.lb_right_trigger.Size;
                 
-                this.pn_buttons.Controls.Add(this.labels[(int)id]);
+                this.pn_buttons.Controls.Add(this.labels[id]);
 
-                X += (int)this.labels[(int)id].Width;
+                X += this.labels[id].Width;
 
-                this.buttons[(int)id] = new RoundButton();
-                this.buttons[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.buttons[(int)id].Size = this.bt_right_trigger.Size;
-                this.buttons[(int)id].Click += new System.EventHandler(this.bt_edit_key_Click);
-                this.buttons[(int)id].Cursor = Cursors.Hand;
-                this.buttons[(int)id].Font = this.bt_right_trigger.Font;
+                this.buttons[id] = new RoundButton();
+                this.buttons[id].Location = new System.Drawing.Point(X, Y);
+                this.buttons[id].Size = this.bt_right_trigger.Size;
+                this.buttons[id].Click += new System.EventHandler(this.bt_edit_key_Click);
+                this.buttons[id].Cursor = Cursors.Hand;
+                this.buttons[id].Font = this.bt_right_trigger.Font;
 
-                this.pn_buttons.Controls.Add(this.buttons[(int)id]);
+                this.pn_buttons.Controls.Add(this.buttons[id]);
 
-                X += (int)this.buttons[(int)id].Width;
+                X += this.buttons[id].Width;
 
-                this.buttons[(int)id + 12] = new RoundButton();
-                this.buttons[(int)id + 12].Location = new System.Drawing.Point(X, Y);
-                this.buttons[(int)id + 12].Size = this.bt_right2_trigger.Size;
-                this.buttons[(int)id + 12].Click += new System.EventHandler(this.bt_edit_key_Click);
-                this.buttons[(int)id + 12].Cursor = Cursors.Hand;
-                this.buttons[(int)id + 12].Font = this.bt_right2_trigger.Font;
+                this.buttons[id + 12] = new RoundButton();
+                this.buttons[id + 12].Location = new System.Drawing.Point(X, Y);
+                this.buttons[id + 12].Size = this.bt_right2_trigger.Size;
+                this.buttons[id + 12].Click += new System.EventHandler(this.bt_edit_key_Click);
+                this.buttons[id + 12].Cursor = Cursors.Hand;
+                this.buttons[id + 12].Font = this.bt_right2_trigger.Font;
 
-                this.pn_buttons.Controls.Add(this.buttons[(int)id + 12]);
+                this.pn_buttons.Controls.Add(this.buttons[id + 12]);
 
-                X += (int)this.buttons[(int)id + 12].Width;
+                X += this.buttons[id + 12].Width;
 
-                this.buttons_unbind[(int)id] = new RoundButton();
-                this.buttons_unbind[(int)id].Location = new System.Drawing.Point(X, Y);
-                this.buttons_unbind[(int)id].Size = this.bt_right_trigger_unbind.Size;
-                this.buttons_unbind[(int)id].Click += new System.EventHandler(bt_key_unbind_Click);
-                this.buttons_unbind[(int)id].Tag = this.buttons[(int)id];
+                this.buttons_unbind[id] = new RoundButton();
+                this.buttons_unbind[id].Location = new System.Drawing.Point(X, Y);
+                this.buttons_unbind[id].Size = this.bt_right_trigger_unbind.Size;
+                this.buttons_unbind[id].Click += new System.EventHandler(bt_key_unbind_Click);
+                this.buttons_unbind[id].Tag = this.buttons[id];
 
-                this.buttons_unbind[(int)id].Text = "X";
-                this.buttons_unbind[(int)id].ForeColor = Color.Red;
-                this.buttons_unbind[(int)id].Cursor = Cursors.Hand;
+                this.buttons_unbind[id].Text = "X";
+                this.buttons_unbind[id].ForeColor = Color.Red;
+                this.buttons_unbind[id].Cursor = Cursors.Hand;
 
-                this.buttons_unbind[(int)id].Tag = new List<Button> { (Button)this.buttons[(int)id], (Button)this.buttons[(int)id + 12] };
+                this.buttons_unbind[id].Tag = new List<Button> { this.buttons[id], this.buttons[id + 12] };
 
-                this.pn_buttons.Controls.Add(this.buttons_unbind[(int)id]);
+                this.pn_buttons.Controls.Add(this.buttons_unbind[id]);
                 
                 // Each row is 36 px below the one before.
                 Y += 36; // next line
@@ -232,13 +232,13 @@ namespace keys2xinput_gui
             {
                 int id = k2x_visual_order_button[i];
 
-                this.labels[(int)id].Text = ts_show_x360_desc.Checked ? IniHelpers.k2x_x360_button_names[id] : IniHelpers.k2x_ds4_button_names[id];
+                this.labels[id].Text = ts_show_x360_desc.Checked ? IniHelpers.k2x_x360_button_names[id] : IniHelpers.k2x_ds4_button_names[id];
                 // In Xbox 360 mode the last two visual slots (i = 10, 11) are hidden along with their
                 // key and unbind buttons.
-                this.labels[(int)id].Visible = (i < 10) || (x360_pad==false);
-                this.buttons[(int)id].Visible = (i < 10) || (x360_pad==false);
-                this.buttons[(int)id+12].Visible = (i < 10) || (x360_pad==false);
-                this.buttons_unbind[(int)id].Visible = (i < 10) || (x360_pad==false);
+                this.labels[id].Visible = (i < 10) || (x360_pad==false);
+                this.buttons[id].Visible = (i < 10) || (x360_pad==false);
+                this.buttons[id+12].Visible = (i < 10) || (x360_pad==false);
+                this.buttons_unbind[id].Visible = (i < 10) || (x360_pad==false);
             }
         }
 
@@ -317,22 +317,22 @@ namespace keys2xinput_gui
                 string key = "key_button_" + IniHelpers.k2x_ini_button_names[id];
                 KeyAux = IniHelpers.GetUInt32Ini(ref local_profile, "buttons", key, 0);
 
-                this.buttons[(int)id].Tag = (byte)KeyAux;
+                this.buttons[id].Tag = (byte)KeyAux;
 
                 if ((byte)KeyAux != 0)
-                    this.buttons[(int)id].Text = K2XCommon.GetKeyDescription((byte)KeyAux);
+                    this.buttons[id].Text = K2XCommon.GetKeyDescription((byte)KeyAux);
                 else
-                    this.buttons[(int)id].Text = "...";
+                    this.buttons[id].Text = "...";
 
                 key = "key2_button_" + IniHelpers.k2x_ini_button_names[id];
                 KeyAux = IniHelpers.GetUInt32Ini(ref local_profile, "buttons", key, 0);
 
-                this.buttons[(int)id+12].Tag = (byte)KeyAux;
+                this.buttons[id+12].Tag = (byte)KeyAux;
 
                 if ((byte)KeyAux != 0)
-                    this.buttons[(int)id+12].Text = K2XCommon.GetKeyDescription((byte)KeyAux);
+                    this.buttons[id+12].Text = K2XCommon.GetKeyDescription((byte)KeyAux);
                 else
-                    this.buttons[(int)id+12].Text = "...";
+                    this.buttons[id+12].Text = "...";
             }
 
             // Detached so that a programmatic false does not run ts_enabled_CheckedChanged, which
@@ -366,10 +366,10 @@ namespace keys2xinput_gui
             {
                 int id = k2x_visual_order_button[i];
                 string key = "key_button_" + IniHelpers.k2x_ini_button_names[id];
-                IniHelpers.SetUInt32Ini(ref local_profile, "buttons", key, (byte)this.buttons[(int)id].Tag, true);
+                IniHelpers.SetUInt32Ini(ref local_profile, "buttons", key, (byte)this.buttons[id].Tag, true);
 
                 key = "key2_button_" + IniHelpers.k2x_ini_button_names[id];
-                IniHelpers.SetUInt32Ini(ref local_profile, "buttons", key, (byte)this.buttons[(int)id+12].Tag, true);
+                IniHelpers.SetUInt32Ini(ref local_profile, "buttons", key, (byte)this.buttons[id+12].Tag, true);
             }
 
         }

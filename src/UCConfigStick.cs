@@ -698,8 +698,8 @@ namespace keys2xinput_gui
             sl_speed.ValueChanged       -= sl_speed_ValueChanged;
             // Angles
             IniHelpers.GetThumbStickValues(ref local_profile, 
-                                           (bIsLeftThumbStick == true) ? true : false, 
-                                           (rd_default.Checked == true) ? false : true, 
+                                           bIsLeftThumbStick, 
+                                           !rd_default.Checked, 
                                            out float strafes, out float diag_up, out float diag_down, out float speed);
 
             // Set min/max bounds for invalid readings
@@ -787,8 +787,8 @@ namespace keys2xinput_gui
             IniHelpers.SetUInt32Ini(ref local_profile, section_name, "up_key2",            (byte)bt_edit_up2_key.Tag, true);
             IniHelpers.SetUInt32Ini(ref local_profile, section_name, "down_key2",          (byte)bt_edit_down2_key.Tag, true);
             IniHelpers.SetThumbStickValues(ref local_profile, 
-                                          (bIsLeftThumbStick == true) ? true : false, 
-                                          (rd_default.Checked == true) ? false : true, 
+                                          bIsLeftThumbStick, 
+                                          !rd_default.Checked, 
                                           (float)(sl_strafes.Value / 100), (float)(sl_diag_up.Value / 100), (float)(sl_diag_down.Value / 100), (float)(sl_speed.Value / 100));
         }
         private void SetModifierVisibleState()
@@ -995,8 +995,8 @@ namespace keys2xinput_gui
             // Save current state before loading new one
             if (bt_apply.Enabled == true)
                 IniHelpers.SetThumbStickValues(ref local_profile, 
-                                              (bIsLeftThumbStick == true) ? true : false, 
-                                              (rd_modifier.Checked == true) ? false : true, 
+                                              bIsLeftThumbStick, 
+                                              !rd_modifier.Checked, 
                                               (float)(sl_strafes.Value / 100), (float)(sl_diag_up.Value / 100), (float)(sl_diag_down.Value / 100), (float)(sl_speed.Value / 100));
 
             SetSliders();
