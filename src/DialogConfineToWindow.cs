@@ -190,7 +190,7 @@ namespace keys2xinput_gui
         /// CheckedChanged, ValueChanged or TextChanged, set bHasChanges and show OK/Cancel as soon
         /// as the dialog opens.
         /// </summary>
-        public void SetValues(uint confine_opt, int pad_left, int pad_right, int pad_top, int pad_bottom, string title, string classs, string filename)
+        public void SetValues(uint confine_opt, int pad_left, int pad_right, int pad_top, int pad_bottom, string title, string class_name, string filename)
         {
             //do not trigger events
             ts_subtract_resize.CheckedChanged -= new EventHandler(ts_CheckedChanged);
@@ -237,7 +237,7 @@ namespace keys2xinput_gui
             this.nud_bottom.Value = pad_bottom;
 
             this.tb_title.Text = title;
-            this.tb_class.Text = classs;
+            this.tb_class.Text = class_name;
             this.tb_filename.Text = filename;
 
             //trigger events again
@@ -257,7 +257,7 @@ namespace keys2xinput_gui
         /// Writes the current control state into the caller's variables. confine_opt is reset to 0
         /// and rebuilt from the three switches, using the same bits that SetValues reads.
         /// </summary>
-        public void GetValues(ref uint confine_opt, ref int pad_left, ref int pad_right, ref int pad_top, ref int pad_bottom, ref string title, ref string classs, ref string filename)
+        public void GetValues(ref uint confine_opt, ref int pad_left, ref int pad_right, ref int pad_top, ref int pad_bottom, ref string title, ref string class_name, ref string filename)
         {
             confine_opt = 0;
 
@@ -276,7 +276,7 @@ namespace keys2xinput_gui
             pad_bottom = (int)this.nud_bottom.Value;
 
             title = this.tb_title.Text;
-            classs = this.tb_class.Text;
+            class_name = this.tb_class.Text;
             filename = this.tb_filename.Text;
         }
 

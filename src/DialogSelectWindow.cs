@@ -33,11 +33,11 @@ namespace keys2xinput_gui
             WinAPI.EnumWindows((hWnd, lParam) =>
             {
                 StringBuilder title = new StringBuilder(256);
-                StringBuilder classs = new StringBuilder(256);
+                StringBuilder class_name = new StringBuilder(256);
                 WinAPI.GetWindowText(hWnd, title, title.Capacity);
-                WinAPI.GetClassName(hWnd, classs, classs.Capacity);
+                WinAPI.GetClassName(hWnd, class_name, class_name.Capacity);
                 WinAPI.GetWindowThreadProcessId(hWnd, out uint pid);
-                lv_windows.Items.Add(new ListViewItem(new[] { title.ToString(), classs.ToString(), ProcessFileName(pid) }));
+                lv_windows.Items.Add(new ListViewItem(new[] { title.ToString(), class_name.ToString(), ProcessFileName(pid) }));
                 return true;
             }, IntPtr.Zero);
         }
@@ -93,11 +93,11 @@ namespace keys2xinput_gui
         /// <summary>
         /// The title, class and file name of the window picked.
         /// </summary>
-        public void GetValues(ref string title, ref string classs, ref string filename)
+        public void GetValues(ref string title, ref string class_name, ref string filename)
         {
             ListViewItem item = lv_windows.SelectedItems[0];
             title = item.SubItems[0].Text;
-            classs = item.SubItems[1].Text;
+            class_name = item.SubItems[1].Text;
             filename = item.SubItems[2].Text;
         }
     }

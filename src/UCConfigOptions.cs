@@ -323,15 +323,15 @@ namespace keys2xinput_gui
 
                 uint opt = 0;
                 int left = 0, right = 0, top = 0, bottom = 0;
-                string title = "", classs = "", filename = "";
-                dialog.GetValues(ref opt, ref left, ref right, ref top, ref bottom, ref title, ref classs, ref filename);
+                string title = "", class_name = "", filename = "";
+                dialog.GetValues(ref opt, ref left, ref right, ref top, ref bottom, ref title, ref class_name, ref filename);
                 IniHelpers.SetInt32Ini(ref local_profile, "qol_mouse", "confine_mouse_opt", (int)opt);
                 IniHelpers.SetInt32Ini(ref local_profile, "qol_mouse", "confine_mouse_pad_left", left);
                 IniHelpers.SetInt32Ini(ref local_profile, "qol_mouse", "confine_mouse_pad_right", right);
                 IniHelpers.SetInt32Ini(ref local_profile, "qol_mouse", "confine_mouse_pad_top", top);
                 IniHelpers.SetInt32Ini(ref local_profile, "qol_mouse", "confine_mouse_pad_bottom", bottom);
                 IniHelpers.SetStringUTF16(ref local_profile, "qol_foreground_window", "window_title", title);
-                IniHelpers.SetStringUTF16(ref local_profile, "qol_foreground_window", "window_class", classs);
+                IniHelpers.SetStringUTF16(ref local_profile, "qol_foreground_window", "window_class", class_name);
                 IniHelpers.SetStringUTF16(ref local_profile, "qol_foreground_window", "window_filename", filename);
             }
             OnChange(sender, e);
